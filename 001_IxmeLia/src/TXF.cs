@@ -4,10 +4,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms; 
 using System.Threading;
-using MySql.Data.MySqlClient;
-using Excel = Microsoft.Office.Interop.Excel;
-using SharpGL;
-using Microsoft.DirectX.Direct3D; 
 
 namespace IxmeLia
 {

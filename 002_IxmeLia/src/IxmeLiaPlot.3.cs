@@ -5,10 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Text;
 using System.Xml.Serialization;
 
-using MySql.Data.MySqlClient;
 
-using Excel = Microsoft.Office.Interop.Excel;
-using NAudio.Wave;
 
 namespace IxmeLia
 {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Xml.Serialization;
-using Microsoft.Office.Interop;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace IxmeLia
 {

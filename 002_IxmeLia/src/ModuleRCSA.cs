@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Xml.Serialization;
-using Microsoft.Office.Interop;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace IxmeLia
 {

@@ -221,9 +221,7 @@ namespace IxmeLia
                             UncertainDepth = ParseXML.GetDouble(N.InnerXml);
                             break;
                         case "UncertainWidth":
-                            // The stored value is ignored, so reading always resets this field to
-                            // zero.
-                            UncertainWidth = 0.0;
+                            UncertainWidth = ParseXML.GetDouble(N.InnerXml);
                             break;
                         case "UncertainResonance":
                             UncertainResonance = ParseXML.GetDouble(N.InnerXml);

@@ -822,7 +822,7 @@ namespace IxmeLia
             }
             if (this.SensorFilename == "Default" || this.SensorFilename == "")
             {
-                this.SensorFilename = defSettingsDir + "\\Databases\\IxmeLiaSensorDB.xml";
+                this.SensorFilename = defSettingsDir + "\\IxmeLiaSensorDB.xml";
             }
             return (rval);
         }
