@@ -71,6 +71,10 @@ namespace IxmeLia.Tests
         {
             double[] Re, Im;
             Frf(new[] { A, B }, new ModeShape(), new ModeShape(), out Re, out Im);
+            // Noise of about 5% of the peaks: its peaks lower the error too little to be kept.
+            Random R = new Random(1);
+            for (int i = 0; i < Re.Length; i++)
+                Re[i] += (R.NextDouble() - 0.5) * 8e-8;
             DlgQualityOfFit Dlg = new DlgQualityOfFit();
             Dlg.NN = 100;
             Dlg.XX = 1500;
@@ -89,9 +93,8 @@ namespace IxmeLia.Tests
             Dlg.Close();
             Assert.Equal(2, Dlg.DModes.Length);
             Array.Sort(Dlg.DModes, (p, q) => p.Frequency.CompareTo(q.Frequency));
-            AssertMode(A, Dlg.DModes[0], 1e-3);
-            AssertMode(B, Dlg.DModes[1], 1e-3);
-            Dlg.Dispose();
+            AssertMode(A, Dlg.DModes[0], 2e-3);
+            AssertMode(B, Dlg.DModes[1], 2e-3);
         }
 
         [Fact]
