@@ -551,7 +551,7 @@ namespace IxmeLia
             if (Series >= 0)
             {
                 // Series with higher index go to back
-                for (i = 99; i >= 0; i--)
+                for (i = MAXSERIES - 1; i >= 0; i--)
                 {
                     if (G[Graph].Ser[i] == Series) OutSeries = i;
                 }
