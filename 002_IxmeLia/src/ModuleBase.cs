@@ -127,7 +127,7 @@ namespace IxmeLia
         /// <summary>
         /// Returns "Error" for every series number; the argument is ignored.
         /// </summary>
-        public string ShortSeriesName(int Series)
+        public virtual string ShortSeriesName(int Series)
         {
             // This value is returned unchanged.
             string result = "Error";

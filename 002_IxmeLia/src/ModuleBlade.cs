@@ -128,7 +128,7 @@ namespace IxmeLia
         /// Short label for each of the six direct measurements. Tool directions are primed (tilted)
         /// and workpiece directions are not. Any other index returns "Error".
         /// </summary>
-        public string ShortSeriesName(int Series)
+        public override string ShortSeriesName(int Series)
         {
             switch (Series)
             {

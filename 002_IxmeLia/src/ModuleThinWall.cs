@@ -173,7 +173,7 @@ namespace IxmeLia
 		/// Lists the four response directions in the order their series pairs appear in DataSeries;
 		/// any index not listed returns "Error".
 		/// </summary>
-		public string ShortSeriesName(int Series)
+		public override string ShortSeriesName(int Series)
 		{
 			if(Series == 0) return("X Tool Direct");
 			if(Series == 1) return("Y Tool Direct");
