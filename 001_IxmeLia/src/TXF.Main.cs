@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Daq;
@@ -35,6 +36,281 @@ namespace IxmeLia
 		public int Sampling, Hit, GoodHits, PracticeHit, PracticeToMeasure, StimPracticeLevel, RespPracticeLevel;
 		public int Modified, ModifiedData, SN, Domain;
 		public bool NeedToCalcLobes, NeedToCalcBoeing, NeedToCalcRC, AACalibrate;
+
+		public TXF()
+		{
+			for (int i=0; i<6; i++) Ch[i] = new TxfChannel();
+
+			InitializeComponent();
+
+			Prefs.FileRead(0);
+			ChangeDAC(Prefs.DaqType);
+			// A chosen device is connected at start; DCOffsetStart offers to connect when it is not.
+			if (Prefs.DaqType != 0)
+			{
+				string s;
+				NewDAQ.Connect(Prefs.DaqName, out s);
+			}
+
+			MaxPlotTabUpdate("TXF");
+			ShowNewMaxPlot(P.ActiveChannel);
+		}
+
+		/// <summary>
+		/// Starts practice hits at the most sensitive ranges. DCOffsetStart calls it as (null, null)
+		/// on the way to a measurement, which PracticeToMeasure records.
+		/// </summary>
+		public void menuPractice_Click(object sender, EventArgs e)
+		{
+			PracticeToMeasure = (sender == null) ? 1 : 0;
+			StimPracticeLevel = 0;
+			RespPracticeLevel = 0;
+			GoodHits = 0;
+			PracticeHit = 0;
+
+			MaxPlotTabUpdate("Practice");
+			PracticeStart();
+		}
+
+		private void menuMeasure_Click(object sender, EventArgs e)
+		{
+			DCOffsetStart();
+		}
+
+		private void menuExit_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void bnTxfAutoOK_Click(object sender, EventArgs e)
+		{
+			PracticeCancel();
+		}
+
+		private void bnTxfOK_Click(object sender, EventArgs e)
+		{
+			MeasureStop(true);
+		}
+
+		private void bnTxfCancel_Click(object sender, EventArgs e)
+		{
+			MeasureStop(false);
+		}
+
+		/// <summary>
+		/// Arms the device for one practice record of PRACTICESAMPLES at the practice ranges.
+		/// </summary>
+		public void PracticeStart()
+		{
+			NewDAQ.Frequency = SAMPFREQ;
+			NewDAQ.Samples = (uint)PRACTICESAMPLES;
+			NewDAQ.Looping = 0;
+			NewDAQ.TrigUsed = 1;
+			NewDAQ.TrigSource = 0;
+			NewDAQ.TrigRange = StimPracticeLevel;
+			NewDAQ.TrigPreSamples = PRACTICESAMPLES/16;
+			NewDAQ.TrigLevel = Ch[P.ActiveChannel].Trigger*0.001;
+
+			NewDAQ.ChanRange[0] = StimPracticeLevel;
+			NewDAQ.ChanRange[1] = RespPracticeLevel;
+			for (int i=2; i<4; i++) NewDAQ.ChanRange[i] = NewDAQ.GetLargestRange();
+
+			DaqSetup();
+
+			if (NewDAQ.ConfigureSimModule(true,true) != 0 || NewDAQ.Setup() != 0 || NewDAQ.Start() != 0)
+			{
+				return;
+			}
+
+			Sampling = 1;
+		}
+
+		/// <summary>
+		/// Polls the device; once its record is ready, practice (Sampling 1) grades the hit and
+		/// re-arms, the DC capture (2) stores the offsets and arms the first hit, and a hit (3) is
+		/// stored and the next one armed. The timer waits while a step runs, as a step may show a
+		/// message box.
+		/// </summary>
+		private void timer1_Tick(object sender, EventArgs e)
+		{
+			if (Sampling == 0 || NewDAQ.RecordReady == false) return;
+
+			timer1.Enabled = false;
+
+			if (Sampling == 1)
+			{
+				PracticeAcquire();
+			}
+			else if (Sampling == 2)
+			{
+				for (int ch=0; ch<2; ch++)
+				{
+					double[] d;
+					NewDAQ.GetChannelData(ch,out d);
+					double sum = 0.0;
+					foreach (double v in d) sum += v;
+					NewDAQ.DCOffset[ch] = sum / d.Length;
+				}
+
+				Sampling = 0;
+				Hit = 0;
+				MeasureStart();
+			}
+			else if (Sampling == 3)
+			{
+				Sampling = 0;
+				MeasureAcquire();
+				ShowNewMaxPlot(22);
+				MeasureStart();
+			}
+
+			timer1.Enabled = true;
+		}
+
+		/// <summary>
+		/// Ends a measurement. With OK the good hits of the active channel (series 100+2k and
+		/// 101+2k of k &lt; Hit, neither marked bad nor rejected) become its FRF, the H1 estimate
+		/// (average of X·conj(F) over average of |F|²), and its coherence.
+		/// </summary>
+		public void MeasureStop(bool ok)
+		{
+			int i, k, n = 0, c = P.ActiveChannel;
+
+			Sampling = 0;
+			NewDAQ.StopNow();
+
+			if (ok)
+			{
+				double[] sr = new double[FRF_SIZE], si = new double[FRF_SIZE], sff = new double[FRF_SIZE], sxx = new double[FRF_SIZE];
+				for (k=0; k<Hit; k++)
+				{
+					MaxPlotSeries F = MaxPlot1.S[100+2*k], X = MaxPlot1.S[101+2*k];
+					if (F.LineType != 0 || X.LineType != 0) continue;
+
+					double[] f = new double[FFT_SIZE], x = new double[FFT_SIZE];
+					Array.Copy(F.YData,f,Math.Min(FFT_SIZE,F.YData.Length));
+					Array.Copy(X.YData,x,Math.Min(FFT_SIZE,X.YData.Length));
+					msp.FFT(f,0,2);
+					msp.FFT(x,0,2);
+
+					for (i=0; i<FRF_SIZE; i++)
+					{
+						double fr = f[2*i], fi = f[2*i+1], xr = x[2*i], xi = x[2*i+1];
+						sr[i] += xr*fr + xi*fi;
+						si[i] += xi*fr - xr*fi;
+						sff[i] += fr*fr + fi*fi;
+						sxx[i] += xr*xr + xi*xi;
+					}
+					n++;
+				}
+
+				for (i=0; i<FRF_SIZE && n > 0; i++)
+				{
+					Data.ComplexG[c,2*i] = (float)(sr[i] / sff[i]);
+					Data.ComplexG[c,2*i+1] = (float)(si[i] / sff[i]);
+					Data.Coherence[c,i] = (float)((sr[i]*sr[i] + si[i]*si[i]) / (sff[i]*sxx[i]));
+				}
+			}
+
+			MaxPlotTabUpdate("TXF");
+			ShowNewMaxPlot(c);
+		}
+
+		/// <summary>
+		/// Shows the plot tabs of a job: "Practice" or "Measure" adds that job's tab and selects
+		/// it; "TXF" shows neither and selects the main tab.
+		/// </summary>
+		public void MaxPlotTabUpdate(string mode)
+		{
+			TabControl t = MaxPlot1.tabControl1;
+			TabPage job = (mode == "Practice") ? MaxPlot1.tabTxfPractice : (mode == "Measure") ? MaxPlot1.tabTxfMeas : null;
+			t.SelectedTab = MaxPlot1.tabMain;
+			t.TabPages.Remove(MaxPlot1.tabTxfPractice);
+			t.TabPages.Remove(MaxPlot1.tabTxfMeas);
+			if (job != null)
+			{
+				t.TabPages.Add(job);
+				t.SelectedTab = job;
+			}
+		}
+
+		/// <summary>
+		/// Fills two panes: 19 the practice time records (series 38, 39), 20 their spectra (40,
+		/// 41), 22 the measured hits (stimulus 100+2k above, response 101+2k below; only the last
+		/// unless ckTxfShowAll), 0 to 5 that channel's FRF from Data (real 2c and imaginary 2c+1
+		/// above, coherence 12+2c below).
+		/// </summary>
+		public void ShowNewMaxPlot(int PlotNumber)
+		{
+			int i, k;
+			IxmeLiaPlot M = MaxPlot1;
+			M.SetGraphCount(2);
+
+			if (PlotNumber == 19 || PlotNumber == 20)
+			{
+				for (i=0; i<2; i++)
+				{
+					k = (PlotNumber == 19 ? 38 : 40) + i;
+					M.SetSeriesName(k,i == 0 ? "Hammer" : "Response");
+					M.SetSeriesLook(k,0,i == 0 ? Color.Blue : Color.Red,1,Color.Black);
+					M.GraphAddSeries(i,k,true,0);
+					M.G[i].Title = (i == 0 ? "Hammer" : "Response") + (PlotNumber == 19 ? "" : " Spectrum");
+					M.G[i].XTitle = PlotNumber == 19 ? "Time (s)" : "Frequency (Hz)";
+				}
+			}
+			else if (PlotNumber == 22)
+			{
+				for (k=(M.ckTxfShowAll.Checked ? 0 : Math.Max(0,Hit-1)); k<Hit; k++)
+				{
+					M.GraphAddSeries(0,100+2*k,true,0);
+					M.GraphAddSeries(1,101+2*k,true,0);
+				}
+				M.G[0].Title = "Stimulus";
+				M.G[1].Title = "Response";
+				M.G[0].XTitle = M.G[1].XTitle = "Time (s)";
+			}
+			else if (PlotNumber >= 0 && PlotNumber < 6)
+			{
+				int c = PlotNumber;
+				double[][] y = { new double[FRF_SIZE], new double[FRF_SIZE], new double[FRF_SIZE] };
+				for (i=0; i<FRF_SIZE; i++)
+				{
+					y[0][i] = Data.ComplexG[c,2*i];
+					y[1][i] = Data.ComplexG[c,2*i+1];
+					y[2][i] = Data.Coherence[c,i];
+				}
+				int[] ser = { 2*c, 2*c+1, 12+2*c };
+				string[] name = { "Real", "Imag", "Coherence" };
+				Color[] col = { Color.Blue, Color.Red, Color.Green };
+				for (i=0; i<3; i++)
+				{
+					M.SetSeriesName(ser[i],name[i]);
+					M.SetSeriesData(ser[i],null,y[i],0.0,0.0,Data.FreqRes,1.0);
+					M.SetSeriesLook(ser[i],0,col[i],1,Color.Black);
+					M.GraphAddSeries(i/2,ser[i],true,0);
+				}
+				M.G[0].Title = ModulePlotTitle(c,0);
+				M.G[1].Title = ModulePlotTitle(6+c,1);
+				M.G[0].XTitle = M.G[1].XTitle = "Frequency (Hz)";
+			}
+
+			for (i=0; i<2; i++)
+			{
+				RangeStruct R;
+				M.GraphComputeRange(i,out R);
+				M.GraphSetRange(i,(int)RangeAdjType.NewRange,R);
+			}
+			M.RedrawAll(true);
+		}
+
+		// PlotTitle is static, so the module's own is picked by its type.
+		private string ModulePlotTitle(int PlotNumber, int Pane)
+		{
+			ModuleBase m = CutModule;
+			if (m is ModuleBlade) return (ModuleBlade.PlotTitle(PlotNumber,Pane));
+			if (m is ModuleThinWall) return (ModuleThinWall.PlotTitle(PlotNumber,Pane));
+			return (ModuleBase.PlotTitle(PlotNumber,Pane));
+		}
 
 		[Flags]
 		public enum SoundFlags { SND_ASYNC = 0x0001, SND_FILENAME = 0x00020000 }

@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace IxmeLia
+{
+	public partial class TXF : System.Windows.Forms.Form
+	{
+		public IxmeLiaPlot MaxPlot1;
+		public MenuStrip menuStrip1;
+		public ToolStripMenuItem menuPractice;
+		public ToolStripMenuItem menuMeasure;
+		public ToolStripMenuItem menuExit;
+		public System.Windows.Forms.Timer timer1;
+
+		/// <summary>
+		/// The plot fills the window under the menu bar; the timer polls the device.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.MaxPlot1 = new IxmeLiaPlot();
+			this.menuStrip1 = new MenuStrip();
+			this.menuPractice = new ToolStripMenuItem();
+			this.menuMeasure = new ToolStripMenuItem();
+			this.menuExit = new ToolStripMenuItem();
+			this.timer1 = new System.Windows.Forms.Timer();
+			this.SuspendLayout();
+			// 
+			// menuStrip1
+			// 
+			this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.menuPractice, this.menuMeasure, this.menuExit });
+			this.menuPractice.Text = "Practice";
+			this.menuPractice.Click += new EventHandler(this.menuPractice_Click);
+			this.menuMeasure.Text = "Measure";
+			this.menuMeasure.Click += new EventHandler(this.menuMeasure_Click);
+			this.menuExit.Text = "Exit";
+			this.menuExit.Click += new EventHandler(this.menuExit_Click);
+			// 
+			// MaxPlot1
+			// 
+			this.MaxPlot1.Dock = DockStyle.Fill;
+			this.MaxPlot1.bnTxfAutoOK.Click += new EventHandler(this.bnTxfAutoOK_Click);
+			this.MaxPlot1.bnTxfOK.Click += new EventHandler(this.bnTxfOK_Click);
+			this.MaxPlot1.bnTxfCancel.Click += new EventHandler(this.bnTxfCancel_Click);
+			// 
+			// timer1
+			// 
+			this.timer1.Interval = 100;
+			this.timer1.Tick += new EventHandler(this.timer1_Tick);
+			this.timer1.Enabled = true;
+			// 
+			// TXF
+			// 
+			this.ClientSize = new Size(1024,720);
+			this.Controls.Add(this.MaxPlot1);
+			this.Controls.Add(this.menuStrip1);
+			this.MainMenuStrip = this.menuStrip1;
+			this.Text = "TXF";
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+	}
+}
