@@ -8,13 +8,26 @@ namespace IxmeLia.Tests
 {
     public class ViewModesTests
     {
-        // Opens the view as the main window does: X modes 2e7 N/m at 100 Hz (2 %) and 5e7 N/m at
-        // 250 Hz (3 %), one Y mode 3e7 N/m at 180 Hz (5 %), flexibility at resonance -1/(2Kζ),
-        // at Pts points with stiffness K/(p+1) at point p.
+        // X modes 2e7 N/m at 100 Hz (2 %) and 5e7 N/m at 250 Hz (3 %), one Y mode 3e7 N/m at
+        // 180 Hz (5 %). One point: opened from the main window's menu with these as its fitted
+        // modes. More points: set as the main window does, flexibility at resonance -1/(2Kζ),
+        // with stiffness K/(p+1) at point p.
         static IxmeLiaViewModes Open(int metric, int pts = 1)
         {
-            IxmeLiaViewModes f = new IxmeLiaViewModes();
             double[] kx = { 2e7, 5e7 }, fx = { 100, 250 }, zx = { 0.02, 0.03 };
+            if (pts == 1)
+            {
+                TXF t = new TXF();
+                t.Prefs.MetricUnits = metric;
+                t.Modes.XModes = new ModeShape[2];
+                for (int i = 0; i < 2; i++)
+                    t.Modes.XModes[i] = new ModeShape { Frequency = fx[i], Stiffness = kx[i], Damping = zx[i] };
+                t.Modes.YModes = new[] { new ModeShape { Frequency = 180, Stiffness = 3e7, Damping = 0.05 } };
+                t.menuModeShapes.PerformClick();
+                Application.DoEvents();
+                return Application.OpenForms.OfType<IxmeLiaViewModes>().Last();
+            }
+            IxmeLiaViewModes f = new IxmeLiaViewModes();
             f.SetArrays(2, 1, 0, pts);
             for (int p = 0; p < pts; p++)
             {

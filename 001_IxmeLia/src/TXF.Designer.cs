@@ -10,6 +10,8 @@ namespace IxmeLia
 		public MenuStrip menuStrip1;
 		public ToolStripMenuItem menuPractice;
 		public ToolStripMenuItem menuMeasure;
+		public ToolStripMenuItem menuCurveFit;
+		public ToolStripMenuItem menuModeShapes;
 		public ToolStripMenuItem menuExit;
 		public System.Windows.Forms.Timer timer1;
 
@@ -22,17 +24,23 @@ namespace IxmeLia
 			this.menuStrip1 = new MenuStrip();
 			this.menuPractice = new ToolStripMenuItem();
 			this.menuMeasure = new ToolStripMenuItem();
+			this.menuCurveFit = new ToolStripMenuItem();
+			this.menuModeShapes = new ToolStripMenuItem();
 			this.menuExit = new ToolStripMenuItem();
 			this.timer1 = new System.Windows.Forms.Timer();
 			this.SuspendLayout();
 			// 
 			// menuStrip1
 			// 
-			this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.menuPractice, this.menuMeasure, this.menuExit });
+			this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.menuPractice, this.menuMeasure, this.menuCurveFit, this.menuModeShapes, this.menuExit });
 			this.menuPractice.Text = "Practice";
 			this.menuPractice.Click += new EventHandler(this.menuPractice_Click);
 			this.menuMeasure.Text = "Measure";
 			this.menuMeasure.Click += new EventHandler(this.menuMeasure_Click);
+			this.menuCurveFit.Text = "Curve Fit";
+			this.menuCurveFit.Click += new EventHandler(this.menuCurveFit_Click);
+			this.menuModeShapes.Text = "Mode Shapes";
+			this.menuModeShapes.Click += new EventHandler(this.menuModeShapes_Click);
 			this.menuExit.Text = "Exit";
 			this.menuExit.Click += new EventHandler(this.menuExit_Click);
 			// 

@@ -32,6 +32,9 @@ namespace IxmeLia
 		public SignalProcessing msp = new SignalProcessing();
 		public DlgProgress ProgressDlg = new DlgProgress();
 		public DaqDevice NewDAQ;
+		public StabilityParams Stability = new StabilityParams();
+		// Fitted modes: the direct X/Y fits, and the artifact direct and cross fits.
+		public ModalParams Modes = new ModalParams(), ArtifactDirect = new ModalParams(), ArtifactCross = new ModalParams();
 
 		public int Sampling, Hit, GoodHits, PracticeHit, PracticeToMeasure, StimPracticeLevel, RespPracticeLevel;
 		public int Modified, ModifiedData, SN, Domain;
@@ -272,20 +275,13 @@ namespace IxmeLia
 			else if (PlotNumber >= 0 && PlotNumber < 6)
 			{
 				int c = PlotNumber;
-				double[][] y = { new double[FRF_SIZE], new double[FRF_SIZE], new double[FRF_SIZE] };
-				for (i=0; i<FRF_SIZE; i++)
-				{
-					y[0][i] = Data.ComplexG[c,2*i];
-					y[1][i] = Data.ComplexG[c,2*i+1];
-					y[2][i] = Data.Coherence[c,i];
-				}
+				SetFRFSeries(M,c,2*c,12+2*c);
 				int[] ser = { 2*c, 2*c+1, 12+2*c };
 				string[] name = { "Real", "Imag", "Coherence" };
 				Color[] col = { Color.Blue, Color.Red, Color.Green };
 				for (i=0; i<3; i++)
 				{
 					M.SetSeriesName(ser[i],name[i]);
-					M.SetSeriesData(ser[i],null,y[i],0.0,0.0,Data.FreqRes,1.0);
 					M.SetSeriesLook(ser[i],0,col[i],1,Color.Black);
 					M.GraphAddSeries(i/2,ser[i],true,0);
 				}
@@ -301,6 +297,72 @@ namespace IxmeLia
 				M.GraphSetRange(i,(int)RangeAdjType.NewRange,R);
 			}
 			M.RedrawAll(true);
+		}
+
+		/// <summary>
+		/// Puts channel c's FRF from Data into series ser (real) and ser+1 (imaginary) of M, and its
+		/// coherence into series coh.
+		/// </summary>
+		private void SetFRFSeries(IxmeLiaPlot M, int c, int ser, int coh)
+		{
+			double[][] y = { new double[FRF_SIZE], new double[FRF_SIZE], new double[FRF_SIZE] };
+			for (int i=0; i<FRF_SIZE; i++)
+			{
+				y[0][i] = Data.ComplexG[c,2*i];
+				y[1][i] = Data.ComplexG[c,2*i+1];
+				y[2][i] = Data.Coherence[c,i];
+			}
+			M.SetSeriesData(ser,null,y[0],0.0,0.0,Data.FreqRes,1.0);
+			M.SetSeriesData(ser+1,null,y[1],0.0,0.0,Data.FreqRes,1.0);
+			M.SetSeriesData(coh,null,y[2],0.0,0.0,Data.FreqRes,1.0);
+		}
+
+		/// <summary>
+		/// Opens the modal curve fit on the X direction. Its plot gets the artifact pairs 0..7
+		/// (channels 0..3, coherence 12..18) and the direct pairs 24/25 (X, channel 0) and 26/27
+		/// (Y, channel 1); the fitted modes stay in Modes.
+		/// </summary>
+		private void menuCurveFit_Click(object sender, EventArgs e)
+		{
+			DlgRcsaCurveFit dlg = new DlgRcsaCurveFit();
+			dlg.Prefs = Prefs;
+			dlg.Txf = this;
+			dlg.Direction = 0;
+			for (int c=0; c<4; c++) SetFRFSeries(dlg.ixmeLiaPlot1,c,2*c,12+2*c);
+			SetFRFSeries(dlg.ixmeLiaPlot1,0,24,12);
+			SetFRFSeries(dlg.ixmeLiaPlot1,1,26,14);
+			dlg.ShowDialog();
+			dlg.Dispose();
+		}
+
+		/// <summary>
+		/// Opens the mode-shape view with the fitted direct modes at one measured point at the
+		/// origin.
+		/// </summary>
+		private void menuModeShapes_Click(object sender, EventArgs e)
+		{
+			IxmeLiaViewModes v = new IxmeLiaViewModes();
+			ModeShape[] mx = Modes.XModes == null ? new ModeShape[0] : Modes.XModes;
+			ModeShape[] my = Modes.YModes == null ? new ModeShape[0] : Modes.YModes;
+			v.SetArrays(mx.Length,my.Length,0,1);
+			for (int i=0; i<mx.Length; i++)
+			{
+				v.FreqX[i] = mx[i].Frequency;
+				v.KX[i,0] = mx[i].Stiffness;
+				v.DX[i,0] = mx[i].Damping;
+				// The flexibility at resonance, -1/(2 K Z), as ModalParams computes it.
+				v.ImagX[i,0] = -1.0/(2.0*mx[i].Stiffness*mx[i].Damping);
+			}
+			for (int i=0; i<my.Length; i++)
+			{
+				v.FreqY[i] = my[i].Frequency;
+				v.KY[i,0] = my[i].Stiffness;
+				v.DY[i,0] = my[i].Damping;
+				v.ImagY[i,0] = -1.0/(2.0*my[i].Stiffness*my[i].Damping);
+			}
+			v.SortArrays();
+			v.MetricUnits = Prefs.MetricUnits;
+			v.Show();
 		}
 
 		// PlotTitle is static, so the module's own is picked by its type.

@@ -15,7 +15,7 @@ namespace IxmeLia
     public class DlgRcsaCurveFit : System.Windows.Forms.Form
     {
         public TxfPreferenceParams Prefs;
-        public TxfClass Txf;
+        public TXF Txf;
         public int Direction;
         public IxmeLiaPlot ixmeLiaPlot1;
         public System.Windows.Forms.RadioButton rbX;
@@ -803,17 +803,17 @@ namespace IxmeLia
                 // Passing the plot's Modes as the out argument writes the stored set straight into
                 // the plot, so the optimizer works on the modes that are drawn.
                 GetActiveMode(Direction, out ixmeLiaPlot1.Modes, out Lower, out Upper);
-                Res2 = ModalParams.QualityOfFit(ref ixmeLiaPlot1.Modes, ixmeLiaPlot1.S[Direction * 2].YData, ixmeLiaPlot1.S[Direction * 2 + 1].YData, ixmeLiaPlot1.S[Direction * 2].XScale, freqMin, freqMax);
+                Res2 = ModalParams.QualityOfFit(ref ixmeLiaPlot1.Modes, ixmeLiaPlot1.S[GetDataSeries(Direction)].YData, ixmeLiaPlot1.S[GetDataSeries(Direction) + 1].YData, ixmeLiaPlot1.S[GetDataSeries(Direction)].XScale, freqMin, freqMax);
                 for (i = 0; i < 100; i++)
                 {
-                    ModalParams.Optimize(ref ixmeLiaPlot1.Modes, ref Lower, ref Upper, -1, ixmeLiaPlot1.S[Direction * 2].YData, ixmeLiaPlot1.S[Direction * 2 + 1].YData, ixmeLiaPlot1.S[Direction * 2].XScale, freqMin, freqMax, 5, 1.010, 1.025, 0.100);
+                    ModalParams.Optimize(ref ixmeLiaPlot1.Modes, ref Lower, ref Upper, -1, ixmeLiaPlot1.S[GetDataSeries(Direction)].YData, ixmeLiaPlot1.S[GetDataSeries(Direction) + 1].YData, ixmeLiaPlot1.S[GetDataSeries(Direction)].XScale, freqMin, freqMax, 5, 1.010, 1.025, 0.100);
                     // The check runs every tenth pass (i = 9, 19, ...). A drop in QualityOfFit of
                     // less than 0.0001 ends the loop by setting i to 100. For example, 0.05000
                     // followed by 0.04995 is a drop of 0.00005 and stops it; a rise also stops it.
                     if ((i % 10) == 9)
                     {
                         AddModalFitToPlot();
-                        Res1 = ModalParams.QualityOfFit(ref ixmeLiaPlot1.Modes, ixmeLiaPlot1.S[Direction * 2].YData, ixmeLiaPlot1.S[Direction * 2 + 1].YData, ixmeLiaPlot1.S[Direction * 2].XScale, freqMin, freqMax);
+                        Res1 = ModalParams.QualityOfFit(ref ixmeLiaPlot1.Modes, ixmeLiaPlot1.S[GetDataSeries(Direction)].YData, ixmeLiaPlot1.S[GetDataSeries(Direction) + 1].YData, ixmeLiaPlot1.S[GetDataSeries(Direction)].XScale, freqMin, freqMax);
                         if ((Res2 - Res1) < 0.0001)
                             i = 100;
                         Res2 = Res1;

@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IxmeLia.Tests
+{
+    // The curve fit and the mode-shape view as the main window opens them, on FRFs measured from
+    // the stand-in device (one 1000 Hz mode, damping 0.02, stiffness about 2*pi*1000/4000).
+    public class CurveFitTests
+    {
+        static void Run(Func<bool> done, double seconds = 10)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static TXF Measured()
+        {
+            TXF f = new TXF();
+            f.Show();
+            for (int c = 0; c < 2; c++)
+            {
+                f.P.ActiveChannel = c;
+                f.Ch[c].Enable = 1;
+                f.Ch[c].StimRange = 4;
+                f.Ch[c].RespRange = 3;
+                f.ModifiedData = 0;
+                f.menuMeasure.PerformClick();
+                Run(() => f.Sampling == 3 && f.Hit == 2);
+                f.MaxPlot1.bnTxfOK.PerformClick();
+            }
+            return f;
+        }
+
+        // Runs a on the window on top, once, as soon as the modal loop that is started next
+        // turns (a timer does not fire again inside its own handler, so each step has its own).
+        static void Next(Action<Form> a)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) => { t.Stop(); a(Application.OpenForms.Cast<Form>().Last()); };
+            t.Start();
+        }
+
+        [Fact]
+        public void AutoFitFindsTheMeasuredModeAndDeleteAllClearsIt()
+        {
+            TXF f = Measured();
+            ModeShape[] fitted = null;
+            double before = 0, after = 0;
+            Next(w =>
+            {
+                DlgRcsaCurveFit d = (DlgRcsaCurveFit)w;
+                Next(q => q.Close());
+                d.ixmeLiaPlot1.bnModalAutoFit.PerformClick();
+                fitted = f.Modes.XModes;
+                before = ModalParams.QualityOfFit(ref fitted, d.ixmeLiaPlot1.S[24].YData, d.ixmeLiaPlot1.S[25].YData, f.Data.FreqRes, 100, 10000);
+                d.ixmeLiaPlot1.bnModalReFit.PerformClick();
+                after = ModalParams.QualityOfFit(ref f.Modes.XModes, d.ixmeLiaPlot1.S[24].YData, d.ixmeLiaPlot1.S[25].YData, f.Data.FreqRes, 100, 10000);
+                d.ixmeLiaPlot1.bnModalDeleteAll.PerformClick();
+                d.Close();
+            });
+            f.menuCurveFit.PerformClick();
+            ModeShape m = fitted.OrderBy(x => Math.Abs(x.Frequency - 1000)).First();
+            Assert.InRange(m.Frequency, 1000 - f.Data.FreqRes, 1000 + f.Data.FreqRes);
+            Assert.InRange(m.Damping, 0.015, 0.025);
+            Assert.InRange(m.Stiffness, 1.3, 1.9);
+            Assert.True(after <= before);
+            Assert.Null(f.Modes.XModes);
+            f.Close();
+        }
+
+        // Re-Fit of a direct fit works on the direct pair 24/25, not on the artifact pair 0/1.
+        [Fact]
+        public void ReFitOfADirectFitUsesTheDirectData()
+        {
+            TXF t = new TXF();
+            ModeShape A = new ModeShape { Frequency = 1000, Stiffness = 1e7, Damping = 0.02 };
+            double[] re = new double[1601], im = new double[1601];
+            ModalParams.CalcFRF(new[] { A }, new ModeShape(), new ModeShape(), re, im, 12.5, 0, 1e6);
+            DlgRcsaCurveFit d = new DlgRcsaCurveFit { Prefs = t.Prefs, Txf = t };
+            for (int s = 0; s < 28; s++)
+                d.ixmeLiaPlot1.SetSeriesData(s, null, s == 24 ? re : s == 25 ? im : new double[1601], 0, 0, 12.5, 1);
+            A.Frequency *= 1.01;
+            A.Stiffness *= 1.2;
+            t.Modes.XModes = new[] { A };
+            d.Show();
+            d.ixmeLiaPlot1.bnModalReFit.PerformClick();
+            Assert.Equal(1000, t.Modes.XModes[0].Frequency, 1.0);
+            Assert.Equal(1e7, t.Modes.XModes[0].Stiffness, 1e5);
+            d.Close();
+        }
+    }
+}
