@@ -1,25 +1,14 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace IxmeLia.Tests
 {
-    // The curve fit and the mode-shape view as the main window opens them, on FRFs measured from
-    // the stand-in device (one 1000 Hz mode, damping 0.02, stiffness about 2*pi*1000/4000).
+    // The curve fit as the main window opens it, on the X and Y FRFs measured from the stand-in
+    // device (one 1000 Hz mode, damping 0.02, stiffness about 2*pi*1000/4000).
     public class CurveFitTests
     {
-        static void Run(Func<bool> done, double seconds = 10)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         static TXF Measured()
         {
             TXF f = new TXF();
@@ -30,9 +19,10 @@ namespace IxmeLia.Tests
                 f.Ch[c].Enable = 1;
                 f.Ch[c].StimRange = 4;
                 f.Ch[c].RespRange = 3;
+                // As if the user had saved: no question about overwriting the last measurement.
                 f.ModifiedData = 0;
                 f.menuMeasure.PerformClick();
-                Run(() => f.Sampling == 3 && f.Hit == 2);
+                TxfTests.Run(() => f.Sampling == 3 && f.Hit == 2);
                 f.MaxPlot1.bnTxfOK.PerformClick();
             }
             return f;

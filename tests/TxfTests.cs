@@ -20,7 +20,7 @@ namespace IxmeLia.Tests
         }
 
         // Runs the message loop (the window's timer) until done() or the time is up.
-        static void Run(Func<bool> done, double seconds = 10)
+        internal static void Run(Func<bool> done, double seconds = 10)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < end)
