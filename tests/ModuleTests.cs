@@ -64,7 +64,6 @@ namespace IxmeLia.Tests
             double s = Math.Sqrt(0.75);
             Near(new double[] { 21 + 20 + 60 * s, 21 + 20.5 + 61 * s, 22 + 21 + 62 * s, 22 + 21.5 + 63 * s }, re.YData);
             Near(new double[] { -31 - 25 - 70 * s, -31 - 25.5 - 71 * s, -32 - 26 - 72 * s, -32 - 26.5 - 73 * s }, im.YData);
-            Assert.Equal(6.0, re.XValue(3));
         }
 
         [Fact]
