@@ -70,6 +70,7 @@ namespace IxmeLia
 			RespPracticeLevel = 0;
 			GoodHits = 0;
 			PracticeHit = 0;
+			MaxPlot1.lbTxfAutoHits.Text = "Good Hits: " + GoodHits;
 
 			MaxPlotTabUpdate("Practice");
 			PracticeStart();
@@ -85,9 +86,22 @@ namespace IxmeLia
 			Close();
 		}
 
+		/// <summary>
+		/// Ends practice; practice started on the way to a measurement goes on to it.
+		/// </summary>
 		private void bnTxfAutoOK_Click(object sender, EventArgs e)
 		{
 			PracticeCancel();
+			if (PracticeToMeasure == 1) DCOffsetStart();
+		}
+
+		/// <summary>
+		/// Starts practice over at the most sensitive ranges, still on the way to a measurement
+		/// when it was started on one.
+		/// </summary>
+		private void bnTxfPractice_Click(object sender, EventArgs e)
+		{
+			menuPractice_Click(PracticeToMeasure == 1 ? null : sender, e);
 		}
 
 		private void bnTxfOK_Click(object sender, EventArgs e)
@@ -98,6 +112,28 @@ namespace IxmeLia
 		private void bnTxfCancel_Click(object sender, EventArgs e)
 		{
 			MeasureStop(false);
+		}
+
+		/// <summary>
+		/// Marks the last hit rejected, as a click on it does, so that the FRF leaves it out.
+		/// </summary>
+		private void bnTxfReject_Click(object sender, EventArgs e)
+		{
+			if (Hit == 0) return;
+			MaxPlot1.S[98+2*Hit].LineType = MaxPlot1.S[99+2*Hit].LineType = (int)LineTypes.DashedLine;
+			ShowNewMaxPlot(22);
+		}
+
+		/// <summary>
+		/// The Measure tab's views: Domain 0 time records, 1 spectra, 2 auto spectra, 3 FRF,
+		/// 4 coherence.
+		/// </summary>
+		private void rbTxfDomain_CheckedChanged(object sender, EventArgs e)
+		{
+			RadioButton[] rb = { MaxPlot1.rbTxfTimeDomain, MaxPlot1.rbTxfFreqSpectrum, MaxPlot1.rbTxfAutoSpectrum, MaxPlot1.rbTxfFreqResp, MaxPlot1.rbTxfCoherence };
+			if (!((RadioButton)sender).Checked) return;
+			Domain = Array.IndexOf(rb,sender);
+			ShowNewMaxPlot(22);
 		}
 
 		/// <summary>
@@ -164,59 +200,77 @@ namespace IxmeLia
 				Sampling = 0;
 				MeasureAcquire();
 				ShowNewMaxPlot(22);
-				MeasureStart();
+				// The Measure tab serves hits 0 to 49 (series 100 to 199): no more are armed.
+				if (Hit < 50) MeasureStart();
 			}
 
 			timer1.Enabled = true;
 		}
 
 		/// <summary>
-		/// Ends a measurement. With OK the good hits of the active channel (series 100+2k and
-		/// 101+2k of k &lt; Hit, neither marked bad nor rejected) become its FRF, the H1 estimate
-		/// (average of X·conj(F) over average of |F|²), and its coherence.
+		/// Ends a measurement. With OK the good hits become the active channel's FRF and coherence.
 		/// </summary>
 		public void MeasureStop(bool ok)
 		{
-			int i, k, n = 0, c = P.ActiveChannel;
+			int c = P.ActiveChannel;
 
 			Sampling = 0;
 			NewDAQ.StopNow();
 
 			if (ok)
 			{
-				double[] sr = new double[FRF_SIZE], si = new double[FRF_SIZE], sff = new double[FRF_SIZE], sxx = new double[FRF_SIZE];
-				for (k=0; k<Hit; k++)
+				double[][] y = HitsFRF();
+				for (int i=0; i<FRF_SIZE; i++)
 				{
-					MaxPlotSeries F = MaxPlot1.S[100+2*k], X = MaxPlot1.S[101+2*k];
-					if (F.LineType != 0 || X.LineType != 0) continue;
-
-					double[] f = new double[FFT_SIZE], x = new double[FFT_SIZE];
-					Array.Copy(F.YData,f,Math.Min(FFT_SIZE,F.YData.Length));
-					Array.Copy(X.YData,x,Math.Min(FFT_SIZE,X.YData.Length));
-					msp.FFT(f,0,2);
-					msp.FFT(x,0,2);
-
-					for (i=0; i<FRF_SIZE; i++)
-					{
-						double fr = f[2*i], fi = f[2*i+1], xr = x[2*i], xi = x[2*i+1];
-						sr[i] += xr*fr + xi*fi;
-						si[i] += xi*fr - xr*fi;
-						sff[i] += fr*fr + fi*fi;
-						sxx[i] += xr*xr + xi*xi;
-					}
-					n++;
-				}
-
-				for (i=0; i<FRF_SIZE && n > 0; i++)
-				{
-					Data.ComplexG[c,2*i] = (float)(sr[i] / sff[i]);
-					Data.ComplexG[c,2*i+1] = (float)(si[i] / sff[i]);
-					Data.Coherence[c,i] = (float)((sr[i]*sr[i] + si[i]*si[i]) / (sff[i]*sxx[i]));
+					Data.ComplexG[c,2*i] = (float)y[0][i];
+					Data.ComplexG[c,2*i+1] = (float)y[1][i];
+					Data.Coherence[c,i] = (float)y[2][i];
 				}
 			}
 
 			MaxPlotTabUpdate("TXF");
 			ShowNewMaxPlot(c);
+		}
+
+		/// <summary>
+		/// The good hits so far (series 100+2k and 101+2k of k &lt; Hit, neither marked bad nor
+		/// rejected) as an FRF, the H1 estimate (average of X·conj(F) over average of |F|²): y[0]
+		/// real, y[1] imaginary, y[2] the coherence; all zero while there is no good hit.
+		/// </summary>
+		private double[][] HitsFRF()
+		{
+			int i, k, n = 0;
+			double[][] y = { new double[FRF_SIZE], new double[FRF_SIZE], new double[FRF_SIZE] };
+			double[] sr = new double[FRF_SIZE], si = new double[FRF_SIZE], sff = new double[FRF_SIZE], sxx = new double[FRF_SIZE];
+			for (k=0; k<Hit; k++)
+			{
+				MaxPlotSeries F = MaxPlot1.S[100+2*k], X = MaxPlot1.S[101+2*k];
+				if (F.LineType != 0 || X.LineType != 0) continue;
+
+				double[] f = new double[FFT_SIZE], x = new double[FFT_SIZE];
+				Array.Copy(F.YData,f,Math.Min(FFT_SIZE,F.YData.Length));
+				Array.Copy(X.YData,x,Math.Min(FFT_SIZE,X.YData.Length));
+				msp.FFT(f,0,2);
+				msp.FFT(x,0,2);
+
+				for (i=0; i<FRF_SIZE; i++)
+				{
+					double fr = f[2*i], fi = f[2*i+1], xr = x[2*i], xi = x[2*i+1];
+					sr[i] += xr*fr + xi*fi;
+					si[i] += xi*fr - xr*fi;
+					sff[i] += fr*fr + fi*fi;
+					sxx[i] += xr*xr + xi*xi;
+				}
+				n++;
+			}
+
+			for (i=0; i<FRF_SIZE && n > 0; i++)
+			{
+				y[0][i] = sr[i] / sff[i];
+				y[1][i] = si[i] / sff[i];
+				y[2][i] = (sr[i]*sr[i] + si[i]*si[i]) / (sff[i]*sxx[i]);
+			}
+			return (y);
 		}
 
 		/// <summary>
@@ -240,14 +294,15 @@ namespace IxmeLia
 		/// <summary>
 		/// Fills two panes: 19 the practice time records (series 38, 39), 20 their spectra (40,
 		/// 41), 22 the measured hits (stimulus 100+2k above, response 101+2k below; only the last
-		/// unless ckTxfShowAll), 0 to 5 that channel's FRF from Data (real 2c and imaginary 2c+1
-		/// above, coherence 12+2c below).
+		/// unless ckTxfShowAll) in the view Domain chooses, 0 to 5 that channel's FRF from Data
+		/// (real 2c and imaginary 2c+1 above, coherence 12+2c below).
 		/// </summary>
 		public void ShowNewMaxPlot(int PlotNumber)
 		{
 			int i, k;
 			IxmeLiaPlot M = MaxPlot1;
-			M.SetGraphCount(2);
+			// The coherence of the hits (Domain 4) has one pane.
+			M.SetGraphCount((PlotNumber == 22 && Domain == 4) ? 1 : 2);
 
 			if (PlotNumber == 19 || PlotNumber == 20)
 			{
@@ -261,21 +316,42 @@ namespace IxmeLia
 					M.G[i].XTitle = PlotNumber == 19 ? "Time (s)" : "Frequency (Hz)";
 				}
 			}
-			else if (PlotNumber == 22)
+			else if (PlotNumber == 22 && Domain < 3)
 			{
+				string[] view = { "", " Spectrum", " Auto Spectrum" };
 				for (k=(M.ckTxfShowAll.Checked ? 0 : Math.Max(0,Hit-1)); k<Hit; k++)
 				{
-					M.GraphAddSeries(0,100+2*k,true,0);
-					M.GraphAddSeries(1,101+2*k,true,0);
+					for (i=0; i<2; i++)
+					{
+						int s = 100+2*k+i;
+						if (Domain > 0)
+						{
+							// The hit's spectrum (FFT form 1, as practice's) or auto spectrum (its
+							// square) goes to series s+100, drawn as the hit is.
+							MaxPlotSeries h = M.S[s];
+							double[] f = new double[FFT_SIZE];
+							Array.Copy(h.YData,f,Math.Min(FFT_SIZE,h.YData.Length));
+							msp.FFT(f,0,1);
+							for (int j=0; j<FRF_SIZE && Domain == 2; j++) f[j] *= f[j];
+							s += 100;
+							M.SetSeriesName(s,h.Name);
+							M.SetSeriesLook(s,h.LineType,h.LineColor,h.LineThickness,h.FillColor);
+							M.SetSeriesData(s,null,f,0.0,0.0,Data.FreqRes,1.0,FRF_SIZE);
+						}
+						M.GraphAddSeries(i,s,true,0);
+					}
 				}
-				M.G[0].Title = "Stimulus";
-				M.G[1].Title = "Response";
-				M.G[0].XTitle = M.G[1].XTitle = "Time (s)";
+				M.G[0].Title = "Stimulus" + view[Domain];
+				M.G[1].Title = "Response" + view[Domain];
+				M.G[0].XTitle = M.G[1].XTitle = (Domain == 0) ? "Time (s)" : "Frequency (Hz)";
 			}
-			else if (PlotNumber >= 0 && PlotNumber < 6)
+			else if (PlotNumber >= 0 && PlotNumber < 6 || PlotNumber == 22)
 			{
-				int c = PlotNumber;
-				SetFRFSeries(M,c,2*c,12+2*c);
+				// 22 (Domain 3 or 4): the FRF of the good hits so far in the active channel's
+				// series, real above and imaginary below, or its coherence alone.
+				int c = (PlotNumber == 22) ? P.ActiveChannel : PlotNumber;
+				int[] pane = (PlotNumber < 6) ? new int[] { 0, 0, 1 } : (Domain == 3) ? new int[] { 0, 1, -1 } : new int[] { -1, -1, 0 };
+				if (PlotNumber == 22) SetFRFSeries(M,HitsFRF(),2*c,12+2*c); else SetFRFSeries(M,c,2*c,12+2*c);
 				int[] ser = { 2*c, 2*c+1, 12+2*c };
 				string[] name = { "Real", "Imag", "Coherence" };
 				Color[] col = { Color.Blue, Color.Red, Color.Green };
@@ -283,14 +359,22 @@ namespace IxmeLia
 				{
 					M.SetSeriesName(ser[i],name[i]);
 					M.SetSeriesLook(ser[i],0,col[i],1,Color.Black);
-					M.GraphAddSeries(i/2,ser[i],true,0);
+					if (pane[i] >= 0) M.GraphAddSeries(pane[i],ser[i],true,0);
 				}
-				M.G[0].Title = ModulePlotTitle(c,0);
-				M.G[1].Title = ModulePlotTitle(6+c,1);
-				M.G[0].XTitle = M.G[1].XTitle = "Frequency (Hz)";
+				if (PlotNumber < 6)
+				{
+					M.G[0].Title = ModulePlotTitle(c,0);
+					M.G[1].Title = ModulePlotTitle(6+c,1);
+				}
+				else
+				{
+					// The module's own panes: 1 real and 2 imaginary of plot c, 1 coherence of 6+c.
+					for (i=0; i<M.G.Length; i++) M.G[i].Title = ModulePlotTitle((Domain == 3) ? c : 6+c,i+1);
+				}
+				for (i=0; i<M.G.Length; i++) M.G[i].XTitle = "Frequency (Hz)";
 			}
 
-			for (i=0; i<2; i++)
+			for (i=0; i<M.G.Length; i++)
 			{
 				RangeStruct R;
 				M.GraphComputeRange(i,out R);
@@ -312,6 +396,14 @@ namespace IxmeLia
 				y[1][i] = Data.ComplexG[c,2*i+1];
 				y[2][i] = Data.Coherence[c,i];
 			}
+			SetFRFSeries(M,y,ser,coh);
+		}
+
+		/// <summary>
+		/// Puts an FRF y (real, imaginary, coherence) into series ser, ser+1 and coh of M.
+		/// </summary>
+		private void SetFRFSeries(IxmeLiaPlot M, double[][] y, int ser, int coh)
+		{
 			M.SetSeriesData(ser,null,y[0],0.0,0.0,Data.FreqRes,1.0);
 			M.SetSeriesData(ser+1,null,y[1],0.0,0.0,Data.FreqRes,1.0);
 			M.SetSeriesData(coh,null,y[2],0.0,0.0,Data.FreqRes,1.0);

@@ -201,6 +201,7 @@ namespace IxmeLia
 				GoodHits = 0;
 				try { PlaySound(Path.GetDirectoryName(Application.ExecutablePath) + "\\BadHit.wav", IntPtr.Zero, SoundFlags.SND_ASYNC | SoundFlags.SND_FILENAME); } catch {};
 			}
+			MaxPlot1.lbTxfAutoHits.Text = "Good Hits: " + GoodHits;
 			
 			// The next practice hit is re-armed unconditionally. The loop ends only when
 			// PracticeCancel is called.
@@ -419,6 +420,7 @@ namespace IxmeLia
 				MaxPlot1.rbTxfCoherence.Checked = false;
 
 				ShowNewMaxPlot(22);
+				MaxPlot1.lbTxfHits.Text = "Hits: " + Hit;
 
 				// If the frequency resolution is unchanged, only the active channel's stored FRF
 				// and coherence are cleared. If it changed, all six channels are cleared, because
@@ -808,6 +810,7 @@ namespace IxmeLia
 			MaxPlot1.SetSeriesLook(101+Hit*2,color,Color.Red,1,Color.Black);
 			MaxPlot1.SetSeriesData(101+Hit*2,null,ADCChannel[1],Hit,0,DECFACTOR[P.Bandwidth]/SAMPFREQ,1.0,raw_samples);
 			++Hit;
+			MaxPlot1.lbTxfHits.Text = "Hits: " + Hit;
 		}
 
 	}

@@ -63,9 +63,9 @@ namespace IxmeLia
                         if (tabControl1.SelectedTab == tabTxfMeas)
                         {
                             wX = G[ActivePane].XScreenToValue(e.X, P.AxisRange.XMax, P.AxisRange.XMin, P.GraphBox.Width);
-                            // X values on this tab are taken as 1-based item numbers: a click at X
-                            // = 3.4 gives item 2, which owns series 104 and 105.
-                            a = (int)(wX - 1);
+                            // Hit k is drawn from X = k (MeasureAcquire's XOffset), so a click at X
+                            // = 2.04 gives item 2, which owns series 104 and 105.
+                            a = (int)Math.Floor(wX);
                             if (a >= 0 && a < 50)
                             {
                                 // Items 0 to 49 each own a pair of series from 100 upward, and

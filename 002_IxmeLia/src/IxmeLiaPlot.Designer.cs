@@ -392,7 +392,7 @@ namespace IxmeLia
             this.lbMain1.Location = new System.Drawing.Point(4, 139);
             this.lbMain1.Name = "lbMain1";
             this.lbMain1.Size = new System.Drawing.Size(236, 20);
-            this.lbMain1.Text = "Main1";
+            this.lbMain1.Text = "";
             //
             // pictureBox1
             //
@@ -1363,21 +1363,21 @@ namespace IxmeLia
             this.lbTxfTitle.Location = new System.Drawing.Point(4, 4);
             this.lbTxfTitle.Name = "lbTxfTitle";
             this.lbTxfTitle.Size = new System.Drawing.Size(236, 20);
-            this.lbTxfTitle.Text = "Txf Title";
+            this.lbTxfTitle.Text = "";
             //
             // lbTxfLabel
             //
             this.lbTxfLabel.Location = new System.Drawing.Point(4, 28);
             this.lbTxfLabel.Name = "lbTxfLabel";
             this.lbTxfLabel.Size = new System.Drawing.Size(236, 20);
-            this.lbTxfLabel.Text = "Txf Label";
+            this.lbTxfLabel.Text = "";
             //
             // lbTxfHits
             //
             this.lbTxfHits.Location = new System.Drawing.Point(4, 52);
             this.lbTxfHits.Name = "lbTxfHits";
             this.lbTxfHits.Size = new System.Drawing.Size(236, 20);
-            this.lbTxfHits.Text = "Txf Hits";
+            this.lbTxfHits.Text = "";
             //
             // rbTxfTimeDomain
             //
@@ -1442,7 +1442,7 @@ namespace IxmeLia
             this.bnTxfReject.Name = "bnTxfReject";
             this.bnTxfReject.Size = new System.Drawing.Size(116, 23);
             this.bnTxfReject.TabIndex = 1;
-            this.bnTxfReject.Text = "Txf Reject";
+            this.bnTxfReject.Text = "Reject";
             //
             // bnTxfCancel
             //
@@ -1450,7 +1450,7 @@ namespace IxmeLia
             this.bnTxfCancel.Name = "bnTxfCancel";
             this.bnTxfCancel.Size = new System.Drawing.Size(236, 23);
             this.bnTxfCancel.TabIndex = 0;
-            this.bnTxfCancel.Text = "Txf Cancel";
+            this.bnTxfCancel.Text = "Cancel";
             //
             // tabTxfPractice
             //
@@ -1480,21 +1480,21 @@ namespace IxmeLia
             this.lbTxfAutoTitle.Location = new System.Drawing.Point(4, 4);
             this.lbTxfAutoTitle.Name = "lbTxfAutoTitle";
             this.lbTxfAutoTitle.Size = new System.Drawing.Size(236, 20);
-            this.lbTxfAutoTitle.Text = "Txf Auto Title";
+            this.lbTxfAutoTitle.Text = "";
             //
             // lbTxfAutoLabel
             //
             this.lbTxfAutoLabel.Location = new System.Drawing.Point(4, 28);
             this.lbTxfAutoLabel.Name = "lbTxfAutoLabel";
             this.lbTxfAutoLabel.Size = new System.Drawing.Size(236, 20);
-            this.lbTxfAutoLabel.Text = "Txf Auto Label";
+            this.lbTxfAutoLabel.Text = "";
             //
             // lbTxfAutoHits
             //
             this.lbTxfAutoHits.Location = new System.Drawing.Point(4, 52);
             this.lbTxfAutoHits.Name = "lbTxfAutoHits";
             this.lbTxfAutoHits.Size = new System.Drawing.Size(236, 20);
-            this.lbTxfAutoHits.Text = "Txf Auto Hits";
+            this.lbTxfAutoHits.Text = "";
             //
             // label10
             //
@@ -1508,14 +1508,14 @@ namespace IxmeLia
             this.lbTxfAutoHammer.Location = new System.Drawing.Point(124, 76);
             this.lbTxfAutoHammer.Name = "lbTxfAutoHammer";
             this.lbTxfAutoHammer.Size = new System.Drawing.Size(116, 20);
-            this.lbTxfAutoHammer.Text = "Txf Auto Hammer";
+            this.lbTxfAutoHammer.Text = "";
             //
             // lbTxfAutoHammer2
             //
             this.lbTxfAutoHammer2.Location = new System.Drawing.Point(4, 100);
             this.lbTxfAutoHammer2.Name = "lbTxfAutoHammer2";
             this.lbTxfAutoHammer2.Size = new System.Drawing.Size(236, 20);
-            this.lbTxfAutoHammer2.Text = "Txf Auto Hammer2";
+            this.lbTxfAutoHammer2.Text = "";
             //
             // label14
             //
@@ -1529,14 +1529,14 @@ namespace IxmeLia
             this.lbTxfAutoAccel.Location = new System.Drawing.Point(124, 124);
             this.lbTxfAutoAccel.Name = "lbTxfAutoAccel";
             this.lbTxfAutoAccel.Size = new System.Drawing.Size(116, 20);
-            this.lbTxfAutoAccel.Text = "Txf Auto Accel";
+            this.lbTxfAutoAccel.Text = "";
             //
             // lbTxfAutoAccel2
             //
             this.lbTxfAutoAccel2.Location = new System.Drawing.Point(4, 148);
             this.lbTxfAutoAccel2.Name = "lbTxfAutoAccel2";
             this.lbTxfAutoAccel2.Size = new System.Drawing.Size(236, 20);
-            this.lbTxfAutoAccel2.Text = "Txf Auto Accel2";
+            this.lbTxfAutoAccel2.Text = "";
             //
             // rbTxfAutoTime
             //
@@ -1569,7 +1569,7 @@ namespace IxmeLia
             this.bnTxfPractice.Name = "bnTxfPractice";
             this.bnTxfPractice.Size = new System.Drawing.Size(116, 23);
             this.bnTxfPractice.TabIndex = 1;
-            this.bnTxfPractice.Text = "Txf Practice";
+            this.bnTxfPractice.Text = "Practice";
             //
             // label17
             //

@@ -8,9 +8,11 @@ namespace Daq
     /// <summary>
     /// A four-channel acquisition device. Start arms one record of Samples points at Frequency;
     /// when triggered (TrigUsed 1), channel 0 holds a short hammer pulse after TrigPreSamples
-    /// points and channel 1 the response of one damped mode to it. Every channel carries a small
-    /// DC level and is clipped at the full scale of its range code. RecordReady turns true once
-    /// the record has been taken (after a tap interval when triggered).
+    /// points and channel 1 the response of one damped mode to it, with a little noise. The tap's
+    /// strength varies from tap to tap (a pseudo-random factor from a fixed seed), and now and
+    /// then a tap is too soft. Every channel carries a small DC level and is clipped at the full
+    /// scale of its range code. RecordReady turns true once the record has been taken (after a
+    /// tap interval when triggered).
     /// </summary>
     public class DaqDevice
     {
@@ -25,10 +27,16 @@ namespace Daq
         // Full scale (V) of range codes 0..7, the most sensitive first.
         static readonly double[] FullScale = { 0.05, 0.1, 0.2, 0.5, 1.0, 2.0, 5.0, 10.0 };
         static readonly double[] DCLevel = { 0.004, -0.003, 0.0, 0.0 };
-        // The tap: a half-sine pulse (V, s); the mode (Hz, damping ratio) and its gain (1/s);
+        // The tap: a half-sine pulse (V, s), short enough that its spectrum has no zero below 20 kHz
+        // (noise would swamp the FRF there); the mode (Hz, damping ratio) and its gain (1/s);
         // a person taps every TapInterval seconds.
-        const double PulseVolts = 0.6, PulseTime = 0.0002, ModeFreq = 1000.0, ModeDamping = 0.02;
+        const double PulseVolts = 0.6, PulseTime = 0.00005, ModeFreq = 1000.0, ModeDamping = 0.02;
         const double RespGain = 4000.0, TapInterval = 0.5;
+        // A tap is 0.6 to 1.4 times PulseVolts, one in SoftTaps only SoftFactor of it (the first
+        // at the 12th tap); the response carries uniform noise of +-Noise (V).
+        const double SoftFactor = 0.001, Noise = 0.0005;
+        const int SoftTaps = 10;
+        readonly Random taps = new Random(6), noise = new Random(1);
 
         bool connected;
         double[][] record;
@@ -100,7 +108,8 @@ namespace Daq
             int np = Math.Max(1, (int)(PulseTime * Frequency + 0.5));
             double w = 2.0 * Math.PI * ModeFreq, wd = w * Math.Sqrt(1.0 - ModeDamping * ModeDamping);
             double[] pulse = new double[np];
-            for (j = 0; j < np; j++) pulse[j] = PulseVolts * Math.Sin(Math.PI * (j + 0.5) / np);
+            double tap = (TrigUsed != 1) ? 0.0 : (taps.Next(SoftTaps) == 0) ? SoftFactor : 0.6 + 0.8 * taps.NextDouble();
+            for (j = 0; j < np; j++) pulse[j] = tap * PulseVolts * Math.Sin(Math.PI * (j + 0.5) / np);
 
             record = new double[4][];
             for (int ch = 0; ch < 4; ch++) record[ch] = new double[n];
@@ -115,6 +124,7 @@ namespace Daq
                     record[1][i] += pulse[j] * dt * RespGain * Math.Exp(-ModeDamping * w * t) * Math.Sin(wd * t);
                 }
             }
+            for (i = 0; i < n; i++) record[1][i] += Noise * (2.0 * noise.NextDouble() - 1.0);
             for (int ch = 0; ch < 4; ch++)
             {
                 double fs = FullScale[ChanRange[ch]];
