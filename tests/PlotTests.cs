@@ -125,6 +125,29 @@ namespace IxmeLia.Tests
         }
 
         [Fact]
+        public void RangeTabSetsTypedRangeAndZoomPreviousUndoesIt()
+        {
+            Add(0, 0, Y0, 1);
+            Range(0);
+            RangeStruct before = A(0);
+            p.tabControl1.SelectedTab = p.tabRange;
+            string[] boxes = { "tbXRangeMin", "tbXRangeMax", "tbXRangeDivs", "tbYRangeMin", "tbYRangeMax", "tbYRangeDivs", "tbYRRangeMin", "tbYRRangeMax" };
+            double[] typed = { 1, 4, 3, -1, 2, 4, 0, 8 };
+            for (int i = 0; i < boxes.Length; i++) ((Control)F(boxes[i])).Text = typed[i].ToString();
+            p.bnSetRange.PerformClick();
+            Assert.Equal(typed, new double[] { A(0).XMin, A(0).XMax, A(0).XDivs, A(0).YMin, A(0).YMax, A(0).YDivs, A(0).YRMin, A(0).YRMax });
+
+            RangeStruct set = A(0);
+            ((Control)F("tbXRangeMax")).Text = "x";
+            p.bnSetRange.PerformClick();
+            Assert.Equal(set, A(0));
+            Assert.Equal("4", Text("tbXRangeMax"));
+
+            p.GraphMenu.Items["menuZoomPrevious"].PerformClick();
+            Assert.Equal(before, A(0));
+        }
+
+        [Fact]
         public void CursorGoesToMinMaxAndSteps()
         {
             Add(0, 0, Y0, 1);

@@ -1232,6 +1232,83 @@ namespace IxmeLia
 
         #endregion
 
+        #region Range, Signal and FFT
+
+        private void bnRange(object sender, EventArgs e)
+        {
+            if (sender == ckLinkAxes)
+                LinkXAxes = ckLinkAxes.Checked ? 1 : 0;
+
+            if (!ValidGraph(ActivePane))
+            {
+                return;
+            }
+
+            if (sender == bnSetRange)
+            {
+                RangeStruct R = G[ActivePane].AxisRange;
+                try
+                {
+                    R.XMin = Convert.ToDouble(tbXRangeMin.Text);
+                    R.XMax = Convert.ToDouble(tbXRangeMax.Text);
+                    R.XDivs = Convert.ToInt32(tbXRangeDivs.Text);
+                    R.YMin = Convert.ToDouble(tbYRangeMin.Text);
+                    R.YMax = Convert.ToDouble(tbYRangeMax.Text);
+                    R.YDivs = Convert.ToInt32(tbYRangeDivs.Text);
+                    R.YRMin = Convert.ToDouble(tbYRRangeMin.Text);
+                    R.YRMax = Convert.ToDouble(tbYRRangeMax.Text);
+                    // Type 1 pushes the range in force on the history, as a drag zoom does.
+                    GraphSetRange(ActivePane, 1, R);
+                }
+                catch
+                {
+                    // Text that does not parse leaves the range as it is; the boxes are
+                    // rewritten below.
+                }
+            }
+
+            if (sender == bnRangeAuto)
+                menuZoomExtents_Click(sender, e);
+
+            if (sender == bnRangeFix)
+                GraphSetRange(ActivePane, 1, G[ActivePane].StoredRange);
+
+            // The arrow buttons are shown on the range tab, where the arrow keys pan the pane.
+            if (sender == bnRangeLeft)
+                MaxPlotClass_GraphCommandKey(G[ActivePane], new KeyEventArgs(Keys.Left));
+
+            if (sender == bnRangeRight)
+                MaxPlotClass_GraphCommandKey(G[ActivePane], new KeyEventArgs(Keys.Right));
+
+            if (sender == bnRangeUp)
+                MaxPlotClass_GraphCommandKey(G[ActivePane], new KeyEventArgs(Keys.Up));
+
+            if (sender == bnRangeDown)
+                MaxPlotClass_GraphCommandKey(G[ActivePane], new KeyEventArgs(Keys.Down));
+
+            WriteToRangeBoxes();
+        }
+
+        private void rbSigProp_Click(object sender, EventArgs e)
+        {
+            WriteToSigProp(false);
+        }
+
+        private void bnFft_Click(object sender, EventArgs e)
+        {
+            if (!ValidGraph(ActivePane))
+            {
+                return;
+            }
+
+            // The window keeps its start; the event names the pane as sender, as after a drag.
+            G[ActivePane].FFTWidth *= sender == bnFftShorter ? 0.5 : 2;
+            G[ActivePane].GraphBox.Invalidate();
+            OnFFTLengthChanged(G[ActivePane], new FFTLengthEventArgs(G[ActivePane].FFTWidth));
+        }
+
+        #endregion
+
 
     }
 

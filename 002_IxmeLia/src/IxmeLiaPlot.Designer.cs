@@ -691,6 +691,7 @@ namespace IxmeLia
             this.bnGetRange.Size = new System.Drawing.Size(116, 23);
             this.bnGetRange.TabIndex = 0;
             this.bnGetRange.Text = "Get";
+            this.bnGetRange.Click += new System.EventHandler(this.bnRange);
             //
             // bnSetRange
             //
@@ -699,6 +700,7 @@ namespace IxmeLia
             this.bnSetRange.Size = new System.Drawing.Size(116, 23);
             this.bnSetRange.TabIndex = 1;
             this.bnSetRange.Text = "Set";
+            this.bnSetRange.Click += new System.EventHandler(this.bnRange);
             //
             // bnRangeFix
             //
@@ -707,6 +709,7 @@ namespace IxmeLia
             this.bnRangeFix.Size = new System.Drawing.Size(116, 23);
             this.bnRangeFix.TabIndex = 0;
             this.bnRangeFix.Text = "Fix";
+            this.bnRangeFix.Click += new System.EventHandler(this.bnRange);
             //
             // bnRangeAuto
             //
@@ -715,6 +718,7 @@ namespace IxmeLia
             this.bnRangeAuto.Size = new System.Drawing.Size(116, 23);
             this.bnRangeAuto.TabIndex = 1;
             this.bnRangeAuto.Text = "Auto";
+            this.bnRangeAuto.Click += new System.EventHandler(this.bnRange);
             //
             // bnRangeLeft
             //
@@ -723,6 +727,7 @@ namespace IxmeLia
             this.bnRangeLeft.Size = new System.Drawing.Size(56, 23);
             this.bnRangeLeft.TabIndex = 0;
             this.bnRangeLeft.Text = "<";
+            this.bnRangeLeft.Click += new System.EventHandler(this.bnRange);
             //
             // bnRangeRight
             //
@@ -731,6 +736,7 @@ namespace IxmeLia
             this.bnRangeRight.Size = new System.Drawing.Size(56, 23);
             this.bnRangeRight.TabIndex = 1;
             this.bnRangeRight.Text = ">";
+            this.bnRangeRight.Click += new System.EventHandler(this.bnRange);
             //
             // bnRangeUp
             //
@@ -739,6 +745,7 @@ namespace IxmeLia
             this.bnRangeUp.Size = new System.Drawing.Size(56, 23);
             this.bnRangeUp.TabIndex = 2;
             this.bnRangeUp.Text = "^";
+            this.bnRangeUp.Click += new System.EventHandler(this.bnRange);
             //
             // bnRangeDown
             //
@@ -747,6 +754,7 @@ namespace IxmeLia
             this.bnRangeDown.Size = new System.Drawing.Size(56, 23);
             this.bnRangeDown.TabIndex = 3;
             this.bnRangeDown.Text = "v";
+            this.bnRangeDown.Click += new System.EventHandler(this.bnRange);
             //
             // ckLinkAxes
             //
@@ -755,6 +763,7 @@ namespace IxmeLia
             this.ckLinkAxes.Size = new System.Drawing.Size(236, 20);
             this.ckLinkAxes.TabIndex = 0;
             this.ckLinkAxes.Text = "Link X Axes";
+            this.ckLinkAxes.Click += new System.EventHandler(this.bnRange);
             //
             // label7
             //
@@ -1096,6 +1105,7 @@ namespace IxmeLia
             this.cbSigPropSeries.Name = "cbSigPropSeries";
             this.cbSigPropSeries.Size = new System.Drawing.Size(152, 20);
             this.cbSigPropSeries.TabIndex = 1;
+            this.cbSigPropSeries.SelectionChangeCommitted += new System.EventHandler(this.rbSigProp_Click);
             //
             // rbSigPropAll
             //
@@ -1105,6 +1115,7 @@ namespace IxmeLia
             this.rbSigPropAll.Size = new System.Drawing.Size(76, 20);
             this.rbSigPropAll.TabIndex = 0;
             this.rbSigPropAll.Text = "All";
+            this.rbSigPropAll.Click += new System.EventHandler(this.rbSigProp_Click);
             //
             // rbSigPropWin
             //
@@ -1113,6 +1124,7 @@ namespace IxmeLia
             this.rbSigPropWin.Size = new System.Drawing.Size(90, 20);
             this.rbSigPropWin.TabIndex = 1;
             this.rbSigPropWin.Text = "Window";
+            this.rbSigPropWin.Click += new System.EventHandler(this.rbSigProp_Click);
             //
             // rbSigPropFFT
             //
@@ -1121,6 +1133,7 @@ namespace IxmeLia
             this.rbSigPropFFT.Size = new System.Drawing.Size(68, 20);
             this.rbSigPropFFT.TabIndex = 2;
             this.rbSigPropFFT.Text = "FFT";
+            this.rbSigPropFFT.Click += new System.EventHandler(this.rbSigProp_Click);
             //
             // label19
             //
@@ -1305,6 +1318,7 @@ namespace IxmeLia
             this.bnFftShorter.Size = new System.Drawing.Size(116, 23);
             this.bnFftShorter.TabIndex = 0;
             this.bnFftShorter.Text = "Fft Shorter";
+            this.bnFftShorter.Click += new System.EventHandler(this.bnFft_Click);
             //
             // bnFftLonger
             //
@@ -1313,6 +1327,7 @@ namespace IxmeLia
             this.bnFftLonger.Size = new System.Drawing.Size(116, 23);
             this.bnFftLonger.TabIndex = 1;
             this.bnFftLonger.Text = "Fft Longer";
+            this.bnFftLonger.Click += new System.EventHandler(this.bnFft_Click);
             //
             // cbFftLink
             //
