@@ -30,7 +30,7 @@ namespace IxmeLia.Tests
 
         // Runs a on the window on top, once, as soon as the modal loop that is started next
         // turns (a timer does not fire again inside its own handler, so each step has its own).
-        static void Next(Action<Form> a)
+        internal static void Next(Action<Form> a)
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
             t.Tick += (s, e) => { t.Stop(); a(Application.OpenForms.Cast<Form>().Last()); };

@@ -124,6 +124,24 @@ namespace IxmeLia.Tests
         }
 
         [Fact]
+        public void ExportCopiesTheShownModeRowsAndStaticStiffness()
+        {
+            using (IxmeLiaViewModes f = Open(1))
+            {
+                string[] rows = Rows(f);
+                string copied = string.Join(Environment.NewLine, rows[1], rows[2], Static(f), "");
+                CurveFitTests.Next(w => w.Close());
+                Get<Button>(f, "bnExport").PerformClick();
+                Assert.Equal(copied, Clipboard.GetText());
+                // Z has no modes: nothing is copied.
+                Get<RadioButton>(f, "radioButton5").PerformClick();
+                CurveFitTests.Next(w => w.Close());
+                Get<Button>(f, "bnExport").PerformClick();
+                Assert.Equal(copied, Clipboard.GetText());
+            }
+        }
+
+        [Fact]
         public void SetArraysRejectsBadCounts()
         {
             IxmeLiaViewModes f = new IxmeLiaViewModes();

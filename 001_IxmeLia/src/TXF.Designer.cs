@@ -54,9 +54,10 @@ namespace IxmeLia
 			this.MaxPlot1.bnTxfPractice.Click += new EventHandler(this.bnTxfPractice_Click);
 			foreach (RadioButton rb in new RadioButton[] { this.MaxPlot1.rbTxfTimeDomain, this.MaxPlot1.rbTxfFreqSpectrum, this.MaxPlot1.rbTxfAutoSpectrum, this.MaxPlot1.rbTxfFreqResp, this.MaxPlot1.rbTxfCoherence })
 				rb.CheckedChanged += new EventHandler(this.rbTxfDomain_CheckedChanged);
-			// The plot's buttons that only a host wires, and that TXF gives no job, are not shown.
+			// The plot's buttons and Stability tab that only a host wires, and that TXF gives no job, are not shown.
 			foreach (Button bn in new Button[] { this.MaxPlot1.bnMain1, this.MaxPlot1.bnMain2, this.MaxPlot1.bnMain3, this.MaxPlot1.bnMain4, this.MaxPlot1.bnMain5, this.MaxPlot1.bnMain6, this.MaxPlot1.bnMain7, this.MaxPlot1.bnMain8, this.MaxPlot1.bnMain9, this.MaxPlot1.bnMain10, this.MaxPlot1.bnModalAutoFit, this.MaxPlot1.bnModalReFit })
 				bn.Visible = false;
+			this.MaxPlot1.tabControl1.TabPages.Remove(this.MaxPlot1.tabStabilityDOC);
 			// 
 			// timer1
 			// 

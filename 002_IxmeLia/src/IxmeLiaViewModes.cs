@@ -1021,6 +1021,18 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 
 	private void bnExport_Click(object sender, System.EventArgs e)
 	{
+		System.Text.StringBuilder Text = new System.Text.StringBuilder();
+
+		// Row 0 is "All Modes"; the mode rows follow it.
+		if (listBox1.Items.Count < 2) {
+			MessageBox.Show("There is no Modal Data", "Modal Data Export");
+			return;
+		}
+		Clipboard.Clear();
+		for (int i=1; i<listBox1.Items.Count; i++) Text.AppendLine(listBox1.Items[i].ToString());
+		Text.AppendLine(lbStaticStiffness.Text);
+		Clipboard.SetText(Text.ToString());
+		MessageBox.Show("Modal Data Copied to the Clipboard", "Modal Data Export");
 	}
 }
 }
