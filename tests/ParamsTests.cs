@@ -54,7 +54,7 @@ namespace IxmeLia.Tests
         {
             InCulture("de-DE", () =>
             {
-                StabilityParams s = new StabilityParams { Speed = 12000.5, UncertainWidth = 0.25, Symmetric = 1, ReceptanceArtifact = "CAT40 Artifact", ReceptanceMethod = 1, TapSeparation = 0.03 };
+                StabilityParams s = new StabilityParams { Speed = 12000.5, UncertainWidth = 0.25, Symmetric = 1, ReceptanceArtifact = "CAT40 & <Artifact>", ReceptanceMethod = 1, TapSeparation = 0.03 };
                 s.RelFRF[2] = 1;
                 s.FreqMin[3] = 150;
                 s.FreqMax[3] = 2500;
@@ -97,7 +97,7 @@ namespace IxmeLia.Tests
         [Fact]
         public void MaterialRoundTrips()
         {
-            MaterialParams m = new MaterialParams { Name = "Ti6Al4V", Ks = 2.5e9, ChipThinning = 1, PDlambda = 0.000123, SlotFPTs = "0.05 0.1" };
+            MaterialParams m = new MaterialParams { Name = "Ti6Al4V & <Grade 5>", Ks = 2.5e9, ChipThinning = 1, PDlambda = 0.000123, SlotFPTs = "0.05 0.1" };
             MaterialParams back = new MaterialParams();
             Assert.Equal(0, back.FileRead(Node(Write(m.FileWrite))));
             Assert.Equal(1, back.ChipThinning);
@@ -117,6 +117,37 @@ namespace IxmeLia.Tests
             Assert.Equal(1, back.ballnose);
             Assert.Equal(0.03, back.BodyLength[2]);
             Assert.Equal(3, t.Compare(back));
+            back.RakeAngle = 6.0;
+            Assert.Equal(1, t.Compare(back));
+            ToolParams search = new ToolParams();
+            search.ClearForSearch();
+            Assert.Equal(3, search.CompareSearch(t));
+            search.RakeAngle = 6.0;
+            Assert.Equal(1, search.CompareSearch(t));
+        }
+
+        // Slotting (3) and closed pocket (4) survive EnforceLimits; a narrower cut engages less.
+        [Fact]
+        public void CutAnglesForSlottingAndClosedPocket()
+        {
+            foreach (int type in new int[] { 3, 4 })
+            {
+                CutParams c = new CutParams { CutType = type, WidthOfCut = 0.0025, FacingOffset = 0.0 };
+                c.EnforceLimits();
+                Assert.Equal(type, c.CutType);
+                double start, end;
+                c.GetCutAngles(0.010, out start, out end);
+                Assert.Equal(30.0, start, 6);
+                Assert.Equal(90.0, end, 6);
+            }
+        }
+
+        // The lists are written with periods; a comma culture must not change their magnitude.
+        [Fact]
+        public void FeedPerToothUnderACommaCulture()
+        {
+            MaterialParams m = new MaterialParams { ToolDiameters = "0.010 0.020", SlotFPTs = "0.05 0.1" };
+            InCulture("de-DE", () => Assert.Equal(0.05, m.CalcFPT("slot", 0.015)));
         }
 
         // Cut keeps reading after a bad value and returns 1; the others stop with -1.
@@ -153,6 +184,7 @@ namespace IxmeLia.Tests
             try
             {
                 TxfPreferenceParams p = new TxfPreferenceParams { RHPWidth = 321, LobeFitSetRange = 0.75, FtpFolder = "up" };
+                p.CustomerList[0] = "Smith & Sons <East>";
                 p.PlotSeries[3].LineThickness = 3;
                 p.FileWrite(0);
                 Assert.True(File.Exists(file));
@@ -161,6 +193,7 @@ namespace IxmeLia.Tests
                 Assert.Equal(321, back.RHPWidth);
                 Assert.Equal(0.75, back.LobeFitSetRange);
                 Assert.Equal("up", back.FtpFolder);
+                Assert.Equal("Smith & Sons <East>", back.CustomerList[0]);
                 Assert.Equal(3, back.PlotSeries[3].LineThickness);
                 Assert.Equal(docs + "\\IxmeLia\\Shared\\Databases\\IxmeLiaSensorDB.xml", back.SensorFilename);
             }

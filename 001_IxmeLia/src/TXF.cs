@@ -169,7 +169,7 @@ namespace IxmeLia
 					MaxPlot1.lbTxfAutoAccel.BackColor = Color.FromArgb(255,50,50);
 				}
 			}
-			else if (max2<0.005*ADCRANGE[RespPracticeLevel] || min2>-0.005*ADCRANGE[RespPracticeLevel])
+			else if (max2<0.005*ADCRANGE[RespPracticeLevel] && min2>-0.005*ADCRANGE[RespPracticeLevel])
 			{
 				err2 = 2;
 				MaxPlot1.lbTxfAutoAccel.Text = "Response: Too Small";

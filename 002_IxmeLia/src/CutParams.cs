@@ -218,9 +218,9 @@ namespace IxmeLia
                     {
                         if (FacingOffset <= woc)
                         {
-                            // This uses the positive sign, unlike case 3. For example, with a
-                            // 0.010 tool, woc 0.005 and offset 0, the result is asin(0) = 0.
-                            StartAngle = 180.0 / Math.PI * Math.Asin(((double)(woc - FacingOffset)) / (ToolDiameter / 2.0) - 1.0); //signed minimum arc
+                            // Same sign as case 3. For example, with a 0.010 tool, woc 0.005
+                            // and offset 0, the result is asin(0) = 0.
+                            StartAngle = -180.0 / Math.PI * Math.Asin(((double)(woc - FacingOffset)) / (ToolDiameter / 2.0) - 1.0); //signed minimum arc
                         }
                         else
                         {
@@ -269,7 +269,7 @@ namespace IxmeLia
                             break;
 
                         case "CutType2":
-                            CutType2 = N.InnerXml;
+                            CutType2 = N.InnerText;
                             break;
 
                         case "CutDirection_deg":
@@ -441,8 +441,8 @@ namespace IxmeLia
         public void EnforceLimits()
         {
             this.SpindleSpeed = (int) Math.Min(Math.Max(SpindleSpeed, 1), 100000);
-            // Only cut types 0-2 survive this clamp, so a 3 or 4 becomes 2 after this runs.
-            this.CutType = (int)Math.Min(Math.Max(CutType, 0), 2);
+            // Cut types 0-4, as handled by GetCutAngles.
+            this.CutType = (int)Math.Min(Math.Max(CutType, 0), 4);
             this.CutDirection = Math.Min(Math.Max(CutDirection, -360.0), 360.0);
             this.DepthOfCut = Math.Min(Math.Max(DepthOfCut, 0.0), 1);
             this.ChipLoad = Math.Min(Math.Max(ChipLoad, 0.0), 1);

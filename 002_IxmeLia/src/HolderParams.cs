@@ -309,15 +309,15 @@ namespace IxmeLia {
 		public override bool Equals(object obj) {
 			// Equal means a result of 3 from Compare, so numeric fields only need to agree within
 			// its tolerance, not exactly.
-			if (this.Compare(obj) == 3) return true;
+			if ((obj is HolderParams) && (this.Compare(obj) == 3)) return true;
 			return false;
 		}
 
 		//
-		// This is bogus, but needs to be here to shut up the compiler warning
+		// Equal holders have equal names, ignoring case
 		//
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return StringComparer.OrdinalIgnoreCase.GetHashCode(this.Name);
 		}
 
 		//
@@ -619,13 +619,13 @@ namespace IxmeLia {
 					// These tag names are not in the file column of Mapping, so they are handled
 					// here; HolderType, for example, fills ToolStyle.
 					case "HolderType":
-						this.ToolStyle = curNode.InnerXml;
+						this.ToolStyle = curNode.InnerText;
 						break;
 					case "HolderMaleFemale":
-						this.FormTypeWS = curNode.InnerXml;
+						this.FormTypeWS = curNode.InnerText;
 						break;
 					case "Interface":
-						this.CCMS = curNode.InnerXml;
+						this.CCMS = curNode.InnerText;
 						break;
 					// When a file holds both Length_m and GageLength_m, whichever comes later in
 					// the file sets GageLength.
@@ -647,7 +647,7 @@ namespace IxmeLia {
 						// and column 3 gives its format. Tags match by exact, case-sensitive name,
 						// and a tag repeated in the file keeps its last value.
 						if (Mapping[i, 2] == curNode.Name) {
-							ParseData.FromString(this, Mapping[i, 0], curNode.InnerXml, Mapping[i, 3]);
+							ParseData.FromString(this, Mapping[i, 0], curNode.InnerText, Mapping[i, 3]);
 						}
 					}
 

@@ -359,14 +359,14 @@ namespace IxmeLia
         /// </summary>
         public override bool Equals(System.Object obj)
         {
-            if (Compare(obj) == 3)
+            if ((obj is MachineParams) && (Compare(obj) == 3))
                 return true;
             return false;
         }
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return StringComparer.OrdinalIgnoreCase.GetHashCode(Model);
         }
 
         public bool CompareStrings(string S1, string S2)
@@ -667,7 +667,7 @@ namespace IxmeLia
                     switch (LocalNode.Name)
                     {
                         case "SpindleOption":
-                            MachineOption = LocalNode.InnerXml;
+                            MachineOption = LocalNode.InnerText;
                             break;
                         case "Power":
                             Power = XmlConvert.ToDouble(LocalNode.InnerXml);
@@ -720,7 +720,7 @@ namespace IxmeLia
                     }
                     for (i = 0; i < Mapping.GetLength(0); ++i)
                         if (Mapping[i, 2] == LocalNode.Name)
-                            ParseData.FromString(this, Mapping[i, 0], LocalNode.InnerXml, Mapping[i, 3]);
+                            ParseData.FromString(this, Mapping[i, 0], LocalNode.InnerText, Mapping[i, 3]);
                     LocalNode = LocalNode.NextSibling;
                 }
             }

@@ -140,14 +140,14 @@ namespace IxmeLia
         {
         try
           {
-          ToolDiam = Convert.ToDouble(DiamStrings[i]);
+          ToolDiam = Convert.ToDouble(DiamStrings[i], System.Globalization.CultureInfo.InvariantCulture);
           // A tool smaller than the first listed diameter still gets the first FPT rather than 0.
           if (i == 0 && ToolDiameter < ToolDiam)
-            ReturnFPT = Convert.ToDouble(FPTStrings[0]);
+            ReturnFPT = Convert.ToDouble(FPTStrings[0], System.Globalization.CultureInfo.InvariantCulture);
   
           if (ToolDiameter >= ToolDiam)
             {
-            ReturnFPT = Convert.ToDouble(FPTStrings[i]);
+            ReturnFPT = Convert.ToDouble(FPTStrings[i], System.Globalization.CultureInfo.InvariantCulture);
             }
           }
         catch
@@ -316,13 +316,13 @@ namespace IxmeLia
     /// </summary>
     public override bool Equals(object obj)
     {
-      if (Compare(obj) == 3) return(true);
+      if ((obj is MaterialParams) && (Compare(obj) == 3)) return(true);
       return(false);
     }
 
     public override int GetHashCode()
     {
-      return(base.GetHashCode());
+      return(StringComparer.OrdinalIgnoreCase.GetHashCode(Name));
     }
 
     public bool CompareStrings(string S1, string S2)
@@ -575,7 +575,7 @@ namespace IxmeLia
           for (i = 0; i < Mapping.GetLength(0); i++)
             {
             if (Mapping[i,2] == subnode.Name)
-              ParseData.FromString(this, Mapping[i, 0], subnode.InnerXml, Mapping[i,3]);
+              ParseData.FromString(this, Mapping[i, 0], subnode.InnerText, Mapping[i,3]);
             }
           subnode = subnode.NextSibling;
           }

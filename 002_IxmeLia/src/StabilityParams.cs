@@ -227,7 +227,7 @@ namespace IxmeLia
                             UncertainResonance = ParseXML.GetDouble(N.InnerXml);
                             break;
                         case "ReceptanceArtifact":
-                            ReceptanceArtifact = N.InnerXml;
+                            ReceptanceArtifact = N.InnerText;
                             // A numeric artifact index is mapped to its artifact name. Any other
                             // text is kept verbatim as the name.
                             if (ReceptanceArtifact == "0")
@@ -246,19 +246,19 @@ namespace IxmeLia
                                 ReceptanceArtifact = "HSK63A Long";
                             break;
                         case "ReceptanceHolder":
-                            ReceptanceHolder[0] = N.InnerXml;
+                            ReceptanceHolder[0] = N.InnerText;
                             break;
                         case "ReceptanceAdapter1":
-                            ReceptanceHolder[1] = N.InnerXml;
+                            ReceptanceHolder[1] = N.InnerText;
                             break;
                         case "ReceptanceAdapter2":
-                            ReceptanceHolder[2] = N.InnerXml;
+                            ReceptanceHolder[2] = N.InnerText;
                             break;
                         case "ReceptanceAdapter3":
-                            ReceptanceHolder[3] = N.InnerXml;
+                            ReceptanceHolder[3] = N.InnerText;
                             break;
                         case "ReceptanceAdapter4":
-                            ReceptanceHolder[4] = N.InnerXml;
+                            ReceptanceHolder[4] = N.InnerText;
                             break;
 
                         case "ReceptanceKTF":
@@ -299,7 +299,7 @@ namespace IxmeLia
                             break;
 
                         case "ReceptanceTool":
-                            ReceptanceTool = N.InnerXml;
+                            ReceptanceTool = N.InnerText;
                             break;
 
                         // A single range covers a pair of channels: tool fills 0 and 1, work fills

@@ -652,9 +652,8 @@ namespace IxmeLia
 		public override bool Equals(object obj)
 		{
 			// Only an exact match on both identity and all other parameters counts as equal.
-			// GetHashCode stays reference-based, so two equal tools can hash differently in a
-			// dictionary or set.
-			if(Compare(obj) == 3)
+			// GetHashCode uses the flute count, which Compare matches exactly.
+			if((obj is ToolParams) && (Compare(obj) == 3))
 			{
 				return true;
 			}
@@ -666,7 +665,7 @@ namespace IxmeLia
 
 		public override int GetHashCode()
 		{
-			return(base.GetHashCode());
+			return(Flutes);
 		}
 
 		// StringComparison.OrdinalIgnoreCase may throw an exception, if one of the string in comparison is null
@@ -752,11 +751,13 @@ namespace IxmeLia
 			if(!Near(T.EccAngle, EccAngle, NearMin, NearMax, false)) fall = 0;
 			if(!Near(T.HelixAngle, HelixAngle, NearMin, NearMax, false)) fall = 0;
 			if(!Near(T.ReliefAngle, ReliefAngle, NearMin, NearMax, false)) fall = 0;
+			if(!Near(T.RakeAngle, RakeAngle, NearMin, NearMax, false)) fall = 0;
 			if(!Near(T.LeadAngle, LeadAngle, NearMin, NearMax, false)) fall = 0;
 			if(!Near(T.SideAngle, SideAngle, NearMin, NearMax, false)) fall = 0;
 			if(!Near(T.BackAngle, BackAngle, NearMin, NearMax, false)) fall = 0;
 			if(!Near(T.NoseRadius, NoseRadius, NearMin, NearMax, false)) fall = 0;
 			if(!Near(T.ConnectionDiameter, ConnectionDiameter, NearMin, NearMax, false)) fall = 0;
+			if(!Near(T.Stickout, Stickout, NearMin, NearMax, false)) fall = 0;
 			if(BallNose != T.BallNose) fall = 0;
 			if(Chamfer != T.Chamfer) fall = 0;
 			if(VariablePitch != T.VariablePitch) fall = 0;
@@ -860,11 +861,13 @@ namespace IxmeLia
 			if(!Near(T.EccAngle, EccAngle, NearMin, NearMax, true)) fall = 0;
 			if(!Near(T.HelixAngle, HelixAngle, NearMin, NearMax, true)) fall = 0;
 			if(!Near(T.ReliefAngle, ReliefAngle, NearMin, NearMax, true)) fall = 0;
+			if(!Near(T.RakeAngle, RakeAngle, NearMin, NearMax, true)) fall = 0;
 			if(!Near(T.LeadAngle, LeadAngle, NearMin, NearMax, true)) fall = 0;
 			if(!Near(T.SideAngle, SideAngle, NearMin, NearMax, true)) fall = 0;
 			if(!Near(T.BackAngle, BackAngle, NearMin, NearMax, true)) fall = 0;
 			if(!Near(T.NoseRadius, NoseRadius, NearMin, NearMax, true)) fall = 0;
 			if(!Near(T.ConnectionDiameter, ConnectionDiameter, NearMin, NearMax, true)) fall = 0;
+			if(!Near(T.Stickout, Stickout, NearMin, NearMax, true)) fall = 0;
 			if(BallNose > 0) { if(BallNose != T.BallNose) fall = 0; }
 			if(Chamfer > 0) { if(Chamfer != T.Chamfer) fall = 0; }
 			if(VariablePitch > 0) { if(VariablePitch != T.VariablePitch) fall = 0; }
@@ -1224,7 +1227,7 @@ namespace IxmeLia
 					{
 						if(Mapping[n, 2] == N.Name)
 						{
-							ParseData.FromString(this, Mapping[n, 0], N.InnerXml, Mapping[n, 3]);
+							ParseData.FromString(this, Mapping[n, 0], N.InnerText, Mapping[n, 3]);
 						}
 					}
 					N = N.NextSibling;

@@ -740,7 +740,7 @@ namespace IxmeLia
                     System.Globalization.CultureInfo newcultureinfo = (System.Globalization.CultureInfo)System.Threading.Thread.CurrentThread.CurrentCulture.Clone();
                     newcultureinfo.NumberFormat.NumberDecimalSeparator = ".";
                     System.Threading.Thread.CurrentThread.CurrentCulture = newcultureinfo;
-                    if (lststr != null)
+                    if (lststr.Count > 0)
                     {
                         FileReadParams(lststr[0]);
                     }
@@ -865,7 +865,7 @@ namespace IxmeLia
                             this.DaqType = System.Convert.ToInt32(nd.InnerXml);
                             break;
                         case ("DaqNumber"):
-                            this.DaqName = nd.InnerXml;
+                            this.DaqName = nd.InnerText;
                             break;
                         case ("NetworkDongle"):
                             this.NetworkDongle = System.Convert.ToInt32(nd.InnerXml);
@@ -976,75 +976,75 @@ namespace IxmeLia
                             this.RcsaFitMinDamping = System.Convert.ToDouble(nd.InnerXml);
                             break;
                         case ("DataDirectory"):
-                            this.DataDirectory = nd.InnerXml;
+                            this.DataDirectory = nd.InnerText;
                             break;
                         case ("ArtifactDirectory"):
-                            this.ArtifactDirectory = nd.InnerXml;
+                            this.ArtifactDirectory = nd.InnerText;
                             break;
                         case ("SetupFilename"):
-                            this.SetupFilename = nd.InnerXml;
+                            this.SetupFilename = nd.InnerText;
                             break;
                         case ("MaterialFilename"):
-                            this.MaterialFilename = nd.InnerXml;
+                            this.MaterialFilename = nd.InnerText;
                             break;
                         case ("SensorFilename"):
-                            this.SensorFilename = nd.InnerXml;
+                            this.SensorFilename = nd.InnerText;
                             break;
                         case ("MachineFilename"):
-                            this.MachineFilename = nd.InnerXml;
+                            this.MachineFilename = nd.InnerText;
                             break;
                         case ("HolderFilename"):
-                            this.HolderFilename = nd.InnerXml;
+                            this.HolderFilename = nd.InnerText;
                             break;
                         case ("ToolFilename"):
-                            this.ToolFilename = nd.InnerXml;
+                            this.ToolFilename = nd.InnerText;
                             break;
                         case ("FtpSite"):
-                            this.FtpSite = nd.InnerXml;
+                            this.FtpSite = nd.InnerText;
                             break;
                         case ("FtpFolder"):
-                            this.FtpFolder = nd.InnerXml;
+                            this.FtpFolder = nd.InnerText;
                             break;
                         case ("MtgpUser"):
-                            this.MtgpUser = nd.InnerXml;
+                            this.MtgpUser = nd.InnerText;
                             break;
                         case ("MtgpPass"):
-                            this.MtgpPass = nd.InnerXml;
+                            this.MtgpPass = nd.InnerText;
                             break;
                         case ("RecentFile1"):
-                            this.RecentFile[0] = nd.InnerXml;
+                            this.RecentFile[0] = nd.InnerText;
                             break;
                         case ("RecentFile2"):
-                            this.RecentFile[1] = nd.InnerXml;
+                            this.RecentFile[1] = nd.InnerText;
                             break;
                         case ("RecentFile3"):
-                            this.RecentFile[2] = nd.InnerXml;
+                            this.RecentFile[2] = nd.InnerText;
                             break;
                         case ("RecentFile4"):
-                            this.RecentFile[3] = nd.InnerXml;
+                            this.RecentFile[3] = nd.InnerText;
                             break;
                         case ("RecentFile5"):
-                            this.RecentFile[4] = nd.InnerXml;
+                            this.RecentFile[4] = nd.InnerText;
                             break;
                         case ("RecentFile6"):
-                            this.RecentFile[5] = nd.InnerXml;
+                            this.RecentFile[5] = nd.InnerText;
                             break;
                         case ("RecentFile7"):
-                            this.RecentFile[6] = nd.InnerXml;
+                            this.RecentFile[6] = nd.InnerText;
                             break;
                         case ("RecentFile8"):
-                            this.RecentFile[7] = nd.InnerXml;
+                            this.RecentFile[7] = nd.InnerText;
                             break;
                         case ("RecentFile9"):
-                            this.RecentFile[8] = nd.InnerXml;
+                            this.RecentFile[8] = nd.InnerText;
                             break;
                         case ("RecentFile10"):
-                            this.RecentFile[9] = nd.InnerXml;
+                            this.RecentFile[9] = nd.InnerText;
                             break;
                         case ("Customer"):
                             // CustomerCount counts the Customer elements in file order. The list
                             // was cleared by FileRead, so the entries are packed from slot 0.
-                            this.CustomerList[CustomerCount] = nd.InnerXml;
+                            this.CustomerList[CustomerCount] = nd.InnerText;
                             CustomerCount++;
                             break;
                     }
