@@ -65,24 +65,84 @@ namespace IxmeLia.Tests
             f.Close();
         }
 
+        static DlgRcsaCurveFit Dlg(TXF t, int direction)
+        {
+            DlgRcsaCurveFit d = new DlgRcsaCurveFit { Prefs = t.Prefs, Txf = t, Direction = direction };
+            for (int s = 0; s < 28; s++)
+                d.ixmeLiaPlot1.SetSeriesData(s, null, new double[1601], 0, 0, 12.5, 1);
+            return d;
+        }
+
+        // Puts the FRF of the modes into the pair ser, ser + 1.
+        static void Frf(DlgRcsaCurveFit d, int ser, params ModeShape[] modes)
+        {
+            double[] re = new double[1601], im = new double[1601];
+            ModalParams.CalcFRF(modes, new ModeShape(), new ModeShape(), re, im, 12.5, 0, 1e6);
+            d.ixmeLiaPlot1.SetSeriesData(ser, null, re, 0, 0, 12.5, 1);
+            d.ixmeLiaPlot1.SetSeriesData(ser + 1, null, im, 0, 0, 12.5, 1);
+        }
+
+        static ModeShape Mode(double frequency)
+        {
+            return (new ModeShape { Frequency = frequency, Stiffness = 1e7, Damping = 0.02 });
+        }
+
         // Re-Fit of a direct fit works on the direct pair 24/25, not on the artifact pair 0/1.
         [Fact]
         public void ReFitOfADirectFitUsesTheDirectData()
         {
             TXF t = new TXF();
-            ModeShape A = new ModeShape { Frequency = 1000, Stiffness = 1e7, Damping = 0.02 };
-            double[] re = new double[1601], im = new double[1601];
-            ModalParams.CalcFRF(new[] { A }, new ModeShape(), new ModeShape(), re, im, 12.5, 0, 1e6);
-            DlgRcsaCurveFit d = new DlgRcsaCurveFit { Prefs = t.Prefs, Txf = t };
-            for (int s = 0; s < 28; s++)
-                d.ixmeLiaPlot1.SetSeriesData(s, null, s == 24 ? re : s == 25 ? im : new double[1601], 0, 0, 12.5, 1);
-            A.Frequency *= 1.01;
-            A.Stiffness *= 1.2;
-            t.Modes.XModes = new[] { A };
+            DlgRcsaCurveFit d = Dlg(t, 0);
+            Frf(d, 24, Mode(1000));
+            t.Modes.XModes = new[] { new ModeShape { Frequency = 1010, Stiffness = 1.2e7, Damping = 0.02 } };
             d.Show();
             d.ixmeLiaPlot1.bnModalReFit.PerformClick();
             Assert.Equal(1000, t.Modes.XModes[0].Frequency, 1.0);
             Assert.Equal(1e7, t.Modes.XModes[0].Stiffness, 1e5);
+            d.Close();
+        }
+
+        // An artifact fit (10, 11) goes on to its cross pair (4/5, 6/7) over the cross band, index
+        // 2 for X and 3 for Y. Here band 2 starts at 2000 Hz, past the 1000 Hz mode.
+        [Fact]
+        public void ArtifactCrossFitsUseTheCrossBand()
+        {
+            TXF t = new TXF();
+            t.Stability.FreqMin[2] = 2000;
+            DlgRcsaCurveFit d = Dlg(t, 10);
+            Frf(d, 0, Mode(1000));
+            Frf(d, 4, Mode(1000), Mode(3000));
+            d.Show();
+            Next(q => q.Close());
+            d.ixmeLiaPlot1.bnModalAutoFit.PerformClick();
+            Assert.Equal(3000, t.ArtifactCross.XModes[0].Frequency, 20.0);
+            d.Close();
+
+            d = Dlg(t, 11);
+            Frf(d, 6, Mode(1000), Mode(3000));
+            t.ArtifactDirect.YModes = new[] { new ModeShape { Frequency = 1010, Stiffness = 1.2e7, Damping = 0.02 } };
+            d.Show();
+            d.ixmeLiaPlot1.bnModalReFit.PerformClick();
+            Assert.Equal(1000, t.ArtifactCross.YModes[0].Frequency, 2.0);
+            d.Close();
+        }
+
+        // With no artifact direct modes (none fitted yet, or none found in the band), neither
+        // Re-Fit nor Auto Fit goes on to the measured cross pair.
+        [Fact]
+        public void ArtifactFitWithoutDirectModesLeavesTheCrossUnfitted()
+        {
+            TXF t = new TXF();
+            t.Stability.FreqMax[0] = 500;
+            DlgRcsaCurveFit d = Dlg(t, 10);
+            Frf(d, 0, Mode(1000));
+            Frf(d, 4, Mode(1000));
+            d.Show();
+            d.ixmeLiaPlot1.bnModalReFit.PerformClick();
+            Next(q => q.Close());
+            d.ixmeLiaPlot1.bnModalAutoFit.PerformClick();
+            Assert.Null(t.ArtifactDirect.XModes);
+            Assert.Null(t.ArtifactCross.XModes);
             d.Close();
         }
     }

@@ -252,5 +252,32 @@ namespace IxmeLia.Tests
             Assert.DoesNotContain(false, p.G[0].Ena);
             Assert.Equal(3, updates);
         }
+
+        // Slot 0 holds a series with no data, so legend row 0 is slot 1.
+        [Fact]
+        public void LegendRowsFollowTheirSlotsPastAnEmptySlot()
+        {
+            p.GraphAddSeries(0, 5, false, 0);
+            Add(0, 6, Y0, 1);
+            p.tabControl1.SelectedTab = p.tabLegend;
+            ListBox lb = (ListBox)F("lbLegend");
+            Assert.Equal(new object[] { "s6" }, lb.Items.Cast<object>());
+            using (Bitmap bm = new Bitmap(200, 18))
+            using (Graphics g = Graphics.FromImage(bm))
+            {
+                Call("lbLegend_DrawItem", lb, new DrawItemEventArgs(g, lb.Font, new Rectangle(0, 0, 200, 18), 0, DrawItemState.None));
+                Assert.Equal(p.S[6].LineColor.ToArgb(), bm.GetPixel(10, 9).ToArgb());
+            }
+            Call("lbLegend_MouseDown", lb, new MouseEventArgs(MouseButtons.Left, 1, 30, 5, 0));
+            Assert.Equal(new[] { false, false }, p.G[0].Ena.Take(2));
+        }
+
+        [Fact]
+        public void SweptWidthShowsAll()
+        {
+            p.LobeSweepWidths = true;
+            p.WriteToStability(1);
+            Assert.Equal("ALL", Text("tbLobeWidthOfCut"));
+        }
     }
 }

@@ -557,7 +557,7 @@ namespace IxmeLia
                 //
                 // Check if artifact cross was actually measured
                 //
-                if (HasData(ixmeLiaPlot1.S[(GetDataSeries(Direction + 2))].YData) == true)
+                if (HasData(ixmeLiaPlot1.S[(GetDataSeries(Direction + 2))].YData) == true && Modes != null)
                 {
                     if (Direction == 10)
                     {
@@ -577,8 +577,9 @@ namespace IxmeLia
             if (Direction == 12 || Direction == 13)
             {
                 // Cross modes start as an element-by-element copy of the artifact direct fit, held
-                // in a new array. freqMin and freqMax were read before the switch, so a cross fit
-                // started from 10 or 11 uses that direct band.
+                // in a new array. The band is read again, so a cross fit started from 10 or 11 uses
+                // the cross band.
+                GetFreqs(Direction, out freqMin, out freqMax);
                 if (Direction == 12)
                 {
                     Txf.ArtifactCross.XModes = new ModeShape[Txf.ArtifactDirect.XModes.Length];
@@ -660,12 +661,12 @@ namespace IxmeLia
         }
         public void FitCross(int Dir)
         {
-            if (HasData(ixmeLiaPlot1.S[GetDataSeries(Dir)].YData) == true)
+            if (HasData(ixmeLiaPlot1.S[GetDataSeries(Dir)].YData) == true && (Dir == 12 ? Txf.ArtifactDirect.XModes : Txf.ArtifactDirect.YModes) != null)
             {
-                // Direction 2 matches no case in ModesFromPlot, so the view switch below does not
-                // write the plot's modes back into any set. The band is read at index 2 for both
-                // cross directions.
-                Direction = 2;
+                // Direction 2 or 3 matches no case in ModesFromPlot, so the view switch below does
+                // not write the plot's modes back into any set. The band is read at index 2 for the
+                // X cross and 3 for the Y cross.
+                Direction = Dir % 10;
                 int i;
                 double freqMin = Txf.Stability.FreqMin[Direction];
                 double freqMax = Txf.Stability.FreqMax[Direction];

@@ -903,8 +903,8 @@ namespace IxmeLia
 
             if (e.Button == MouseButtons.Left)
             {
-                // Ena is read at the row number, not a slot found from the series, so both are
-                // assumed to match.
+                // Ena is kept per slot, so the row is turned into the slot of its series.
+                index = SeriesToIndex(ActivePane, ser);
                 if (G[ActivePane].Ena[index])
                 {
                     G[ActivePane].Ena[index] = false;
@@ -982,7 +982,7 @@ namespace IxmeLia
 
             // Enabled traces show a filled colour square, disabled ones an outlined square with
             // grey text.
-            if (G[ActivePane].Ena[e.Index])
+            if (G[ActivePane].Ena[SeriesToIndex(ActivePane, ser)])
             {
                 e.Graphics.DrawString(S[ser].Name, f, Brushes.Black, r, sf);
                 e.Graphics.FillRectangle(Brushes.White, e.Bounds.X, e.Bounds.Top, 20, 16);

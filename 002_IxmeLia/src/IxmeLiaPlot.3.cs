@@ -223,9 +223,9 @@ namespace IxmeLia
                 {
                     Modes[Sel].Frequency = Min2 * S[CSeries].XScale;
                     // Damping ratio from bin indices, (b^2 - a^2) / (2(a^2 + b^2)). For example,
-                    // a=98 and b=102 give 800 / 40016, about 0.02. Multiplying by 1.0 first keeps
-                    // the integer products from being divided as integers.
-                    Modes[Sel].Damping = 1.0 * (Min1 * Min1 - Max * Max) / (2 * (Max * Max + Min1 * Min1));
+                    // a=98 and b=102 give 800 / 40016, about 0.02. The products are taken in
+                    // double, so they neither overflow nor divide as integers.
+                    Modes[Sel].Damping = (1.0 * Min1 * Min1 - 1.0 * Max * Max) / (2.0 * Max * Max + 2.0 * Min1 * Min1);
                     // Corrects the frequency by 1/sqrt(1 - zeta^2). This only stays real while
                     // zeta < 1, and the bin formula above keeps it below 0.5.
                     Modes[Sel].Frequency = Modes[Sel].Frequency / Math.Sqrt(1 - Modes[Sel].Damping * Modes[Sel].Damping);
@@ -367,7 +367,7 @@ namespace IxmeLia
                 FeedrateText(cbLobeFeedrateUnits.SelectedIndex, LobeChipload, LobeToolFlutes, LobeSpindleSpeed);
 
             tbLobeDepthOfCut.Text = LengthText(cbLobeDepthUnits.SelectedIndex, LobeDepthOfCut);
-            tbLobeWidthOfCut.Text = LengthText(cbLobeWidthUnits.SelectedIndex, LobeWidthOfCut);
+            if (LobeSweepWidths == false) tbLobeWidthOfCut.Text = LengthText(cbLobeWidthUnits.SelectedIndex, LobeWidthOfCut);
 
             // An out-of-range LobeCutType would throw when set as SelectedIndex. It is ignored,
             // and the previous cut type stays selected.
@@ -573,9 +573,10 @@ namespace IxmeLia
             Graphics g = e.Graphics;
             LinearGradientBrush b;
             Pen p;
-            // The vertical string format suits tabs drawn down the side. A brush, pen and font are
-            // created on every paint.
+            // The vertical string format suits tabs drawn down the side. A brush, pen, font and
+            // string format are created on every paint and disposed after it.
             Font textfont = new Font("Arial", 12, FontStyle.Bold);
+            StringFormat vertical = new StringFormat(StringFormatFlags.DirectionVertical);
 
             foreach (TabPage tab in tabControl1.TabPages)
             {
@@ -588,21 +589,21 @@ namespace IxmeLia
                         b = new LinearGradientBrush(tabs, tab.BackColor, Color.White, 45);
                         g.FillRectangle(b, tabs);
                         p = new Pen(Color.Black, 2);
-                        g.DrawString(tab.Text, textfont, Brushes.Black, tabs,
-                                     new StringFormat(StringFormatFlags.DirectionVertical));
+                        g.DrawString(tab.Text, textfont, Brushes.Black, tabs, vertical);
                     }
                     else
                     {
                         b = new LinearGradientBrush(tabs, Color.LightBlue, Color.White, 45);
                         g.FillRectangle(b, tabs);
                         p = new Pen(Color.Gray, 1);
-                        g.DrawString(tab.Text, textfont, Brushes.Gray, tabs,
-                                      new StringFormat(StringFormatFlags.DirectionVertical));
+                        g.DrawString(tab.Text, textfont, Brushes.Gray, tabs, vertical);
                     }
                     g.DrawRectangle(p, tabs);
+                    b.Dispose(); p.Dispose();
                 }
                 i++;
             }
+            textfont.Dispose(); vertical.Dispose();
         }
 
 

@@ -358,6 +358,7 @@ namespace IxmeLia
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
+			if (disposing && components != null) components.Dispose();
 			base.Dispose( disposing );
 		}
 	}

@@ -275,9 +275,8 @@ namespace IxmeLia
                     return ("Interface Limit");
                 case 67:
                     return ("Interface Limit");
-                // The "Computed" labels come in groups: 68 to 71 give real and imaginary parts,
-                // and 72 to 75 give magnitude and phase labels. 74 and 75 repeat the text of 72
-                // and 73.
+                // The "Computed" labels come in groups, X then Y: 68 to 71 give real and imaginary
+                // parts, and 72 to 75 give magnitude and phase labels.
                 case 68:
                     return ("Computed Real X-Direction Tool-Tip FRF");
                 case 69:
@@ -289,9 +288,9 @@ namespace IxmeLia
                 case 72:
                     return ("Computed Mag. X-Direction Tool-Tip FRF");
                 case 73:
-                    return ("Computed Phase Y-Direction Tool-Tip FRF");
+                    return ("Computed Phase X-Direction Tool-Tip FRF");
                 case 74:
-                    return ("Computed Mag. X-Direction Tool-Tip FRF");
+                    return ("Computed Mag. Y-Direction Tool-Tip FRF");
                 case 75:
                     return ("Computed Phase Y-Direction Tool-Tip FRF");
                 case 76:
