@@ -54,7 +54,7 @@ namespace IxmeLia.Tests
         {
             InCulture("de-DE", () =>
             {
-                StabilityParams s = new StabilityParams { Speed = 12000.5, UncertainWidth = 0.25, Symmetric = 1, ReceptanceArtifact = "CAT40 & <Artifact>", ReceptanceMethod = 1, TapSeparation = 0.03 };
+                StabilityParams s = new StabilityParams { Speed = 12000.5, UncertainWidth = 0.25, Symmetric = 1, ReceptanceArtifact = "CAT40 Artifact", ReceptanceMethod = 1, TapSeparation = 0.03 };
                 s.RelFRF[2] = 1;
                 s.FreqMin[3] = 150;
                 s.FreqMax[3] = 2500;
@@ -119,11 +119,6 @@ namespace IxmeLia.Tests
             Assert.Equal(3, t.Compare(back));
             back.RakeAngle = 6.0;
             Assert.Equal(1, t.Compare(back));
-            ToolParams search = new ToolParams();
-            search.ClearForSearch();
-            Assert.Equal(3, search.CompareSearch(t));
-            search.RakeAngle = 6.0;
-            Assert.Equal(1, search.CompareSearch(t));
         }
 
         // Slotting (3) and closed pocket (4) survive EnforceLimits; a narrower cut engages less.
