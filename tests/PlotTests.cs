@@ -227,6 +227,13 @@ namespace IxmeLia.Tests
             Assert.Null(p.Modes);
             Assert.Empty(p.lbModes.Items);
             Assert.Equal(4, updates);
+
+            // A top pane of one series, as practice's hammer record, has no magnitude curve.
+            p.SetGraphCount(2);
+            Add(0, 0, re, 10);
+            Range(0);
+            Call("bnModalAdd_Click", null, EventArgs.Empty);
+            Assert.Equal(0, p.Modes.Single().Frequency);
         }
 
         [Fact]

@@ -192,6 +192,8 @@ namespace IxmeLia
                 {
                     CSeries = G[1].Ser[0];
                 }
+                // Without that curve, as in practice's top pane of one series, nothing is estimated.
+                if (CSeries < 0) return;
 
                 Max = Math.Max(0,(int)(Modes[Sel].LowerBound / S[Reference].XScale + .5));
                 Min1 = Max;
