@@ -649,14 +649,15 @@ namespace IxmeLia
 
         private void menuZoomExtents_Click(object sender, System.EventArgs e)
         {
-            // The second argument chooses the zoom kind: 1 restores the full extents, 2 goes back
-            // to the previous range.
-            if (ActivePane >= 0 && ActivePane < G.Length) GraphSetRange(ActivePane, 1, G[ActivePane].AxisExtents);
+            // The second argument chooses the zoom kind: SaveCurrentRange shows the full extents
+            // and keeps the range in force in the history, PrevRange goes back to the previous
+            // range.
+            if (ActivePane >= 0 && ActivePane < G.Length) GraphSetRange(ActivePane, (int)RangeAdjType.SaveCurrentRange, G[ActivePane].AxisExtents);
         }
 
         private void menuZoomPrevious_Click(object sender, System.EventArgs e)
         {
-            if (ActivePane >= 0 && ActivePane < G.Length) GraphSetRange(ActivePane, 2, G[ActivePane].AxisRange);
+            if (ActivePane >= 0 && ActivePane < G.Length) GraphSetRange(ActivePane, (int)RangeAdjType.PrevRange, G[ActivePane].AxisRange);
         }
 
         private void menuToggleGrid_Click(object sender, System.EventArgs e)

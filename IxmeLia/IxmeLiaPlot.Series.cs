@@ -43,9 +43,9 @@ namespace IxmeLia
                         R.YRMin = G[ActivePane].YScreenToValue(P.StartY, P.AxisRange.YRMax, P.AxisRange.YRMin, P.GraphBox.Height);
                         R.YRMax = G[ActivePane].YScreenToValue(P.EndY, P.AxisRange.YRMax, P.AxisRange.YRMin, P.GraphBox.Height);
 
-                        // Type 1 is passed so the range in force is pushed onto the previous-range
-                        // history, which lets the zoom be undone.
-                        GraphSetRange(GraphGetIndex(P), 1, R);
+                        // SaveCurrentRange is passed so the range in force is pushed onto the
+                        // previous-range history, which lets the zoom be undone.
+                        GraphSetRange(GraphGetIndex(P), (int)RangeAdjType.SaveCurrentRange, R);
                     }
 
                     if (P.EndX - P.StartX < 5 && P.StartY - P.EndY < 5)
@@ -1257,8 +1257,9 @@ namespace IxmeLia
                     R.YDivs = Convert.ToInt32(tbYRangeDivs.Text);
                     R.YRMin = Convert.ToDouble(tbYRRangeMin.Text);
                     R.YRMax = Convert.ToDouble(tbYRRangeMax.Text);
-                    // Type 1 pushes the range in force on the history, as a drag zoom does.
-                    GraphSetRange(ActivePane, 1, R);
+                    // SaveCurrentRange pushes the range in force on the history, as a drag zoom
+                    // does.
+                    GraphSetRange(ActivePane, (int)RangeAdjType.SaveCurrentRange, R);
                 }
                 catch
                 {
@@ -1271,7 +1272,7 @@ namespace IxmeLia
                 menuZoomExtents_Click(sender, e);
 
             if (sender == bnRangeFix)
-                GraphSetRange(ActivePane, 1, G[ActivePane].StoredRange);
+                GraphSetRange(ActivePane, (int)RangeAdjType.SaveCurrentRange, G[ActivePane].StoredRange);
 
             // The arrow buttons are shown on the range tab, where the arrow keys pan the pane.
             if (sender == bnRangeLeft)
