@@ -565,7 +565,7 @@ namespace IxmeLia
         private void MaxPlotClass_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             if(G != null)
-                e.Graphics.FillRectangle(Brushes.Red, 0, (int)(ActivePane * this.Height / G.Length), this.Width - 1, (int)(this.Height / G.Length));
+                e.Graphics.FillRectangle(Brushes.Red, 0, ActivePane * this.Height / G.Length, this.Width - 1, this.Height / G.Length);
         }
 
         private void tabControl1_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
@@ -727,29 +727,23 @@ namespace IxmeLia
 
         private void trackLobeWidthOfCut_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            int v;
-            v = trackLobeWidthOfCut.Value;
             // Inverse of the trackbar mapping: for example, 5000 on a 12 mm tool gives 6 mm.
-            LobeWidthOfCut = LobeToolDiameter * v / 10000;
+            LobeWidthOfCut = LobeToolDiameter * trackLobeWidthOfCut.Value / 10000;
             WriteToStability(0);
             if (StabilityUpdate != null) StabilityUpdate(this, null);
         }
 
         private void trackLobeWidthOfCut_Scroll(object sender, System.EventArgs e)
         {
-            int v;
-            v = trackLobeWidthOfCut.Value;
             // While dragging, only the displayed values are refreshed. StabilityUpdate fires on
             // mouse or key release, which avoids recomputing the chart for every step.
-            LobeWidthOfCut = LobeToolDiameter * v / 10000;
+            LobeWidthOfCut = LobeToolDiameter * trackLobeWidthOfCut.Value / 10000;
             WriteToStability(0);
         }
 
         private void trackLobeWidthOfCut_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            int v;
-            v = trackLobeWidthOfCut.Value;
-            LobeWidthOfCut = LobeToolDiameter * v / 10000;
+            LobeWidthOfCut = LobeToolDiameter * trackLobeWidthOfCut.Value / 10000;
             WriteToStability(0);
             if (StabilityUpdate != null) StabilityUpdate(this, null);
         }
