@@ -8,7 +8,7 @@ namespace IxmeLia
 
     public enum RangeAdjType { NewRange = 0, SaveCurrentRange = 1, PrevRange = 2 }
 
-    public enum MouseState2 { None, ZoomingRegion, SelectingModeMag, SelectingModeFreq, SelectingModeDamp }
+    public enum MouseState { None, ZoomingRegion, SelectingModeMag, SelectingModeFreq, SelectingModeDamp }
 
     public delegate void FFTMovedHandler(object sender, FFTMovedEventArgs e);
 

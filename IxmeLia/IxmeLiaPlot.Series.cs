@@ -17,7 +17,7 @@ namespace IxmeLia
                 h = P.GraphBox.Height;
                 w = P.GraphBox.Width;
 
-                if (P.MouseCaptured == MouseState2.ZoomingRegion)
+                if (P.MouseCaptured == MouseState.ZoomingRegion)
                 {
                     // The drag may go in any direction, so the corners are swapped until StartX is
                     // the left edge and StartY the lower screen edge (larger pixel Y), which makes
@@ -98,9 +98,9 @@ namespace IxmeLia
 
                 // After dragging a mode marker the mode estimate is redone only when a listed mode
                 // is selected, but the modal view and listeners are refreshed in any case.
-                if (P.MouseCaptured == MouseState2.SelectingModeMag
-                    || P.MouseCaptured == MouseState2.SelectingModeFreq
-                    || P.MouseCaptured == MouseState2.SelectingModeDamp)
+                if (P.MouseCaptured == MouseState.SelectingModeMag
+                    || P.MouseCaptured == MouseState.SelectingModeFreq
+                    || P.MouseCaptured == MouseState.SelectingModeDamp)
                 {
                     int m = this.lbModes.SelectedIndex;
                     if (Modes != null && m >= 0 && m < Modes.Length)
@@ -118,7 +118,7 @@ namespace IxmeLia
 
                 // Capture state is reset at the end of every mouse-up, so a later move or release
                 // never continues an old zoom or mode drag.
-                P.MouseCaptured = MouseState2.None;
+                P.MouseCaptured = MouseState.None;
                 P.GraphBox.Capture = false;
             }
         }

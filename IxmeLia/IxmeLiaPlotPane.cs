@@ -24,7 +24,7 @@ namespace IxmeLia
         public int[] Ser;
         public bool[] Ena;
         public int[] YAxis;
-        public MouseState2 MouseCaptured = MouseState2.None;
+        public MouseState MouseCaptured = MouseState.None;
         public int StartX, StartY, EndX, EndY;
         public string Title = "", XTitle = "", YTitle = "";
         public int XAxisFormat;
@@ -120,14 +120,14 @@ namespace IxmeLia
             {
                 StartX = EndX = e.X;
                 StartY = EndY = e.Y;
-                MouseCaptured = MouseState2.ZoomingRegion;
+                MouseCaptured = MouseState.ZoomingRegion;
                 GraphBox.Capture = true;
             }
         }
 
         private void GraphBox_MouseMove(object sender, MouseEventArgs e)
         {
-            if (MouseCaptured == MouseState2.ZoomingRegion)
+            if (MouseCaptured == MouseState.ZoomingRegion)
             {
                 EndX = e.X;
                 EndY = e.Y;
@@ -137,7 +137,7 @@ namespace IxmeLia
 
         private void GraphBox_MouseUp(object sender, MouseEventArgs e)
         {
-            if (MouseCaptured == MouseState2.ZoomingRegion)
+            if (MouseCaptured == MouseState.ZoomingRegion)
             {
                 EndX = e.X;
                 EndY = e.Y;
@@ -147,7 +147,7 @@ namespace IxmeLia
                 {
                     double a = XScreenToValue(Math.Min(StartX, EndX), AxisRange.XMax, AxisRange.XMin, GraphBox.Width);
                     double b = XScreenToValue(Math.Max(StartX, EndX), AxisRange.XMax, AxisRange.XMin, GraphBox.Width);
-                    MouseCaptured = MouseState2.None;
+                    MouseCaptured = MouseState.None;
                     if (b - a != FFTWidth)
                     {
                         FFTWidth = b - a;
@@ -192,7 +192,7 @@ namespace IxmeLia
             {
                 e.Graphics.DrawRectangle(Pens.Green, XPix(FFTStart), 0, XPix(FFTStart + FFTWidth) - XPix(FFTStart), h - 1);
             }
-            if (MouseCaptured == MouseState2.ZoomingRegion)
+            if (MouseCaptured == MouseState.ZoomingRegion)
             {
                 using (Pen p = new Pen(Color.Black, 1))
                 {

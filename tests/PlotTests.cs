@@ -104,7 +104,7 @@ namespace IxmeLia.Tests
             int w = P.GraphBox.Width, h = P.GraphBox.Height;
             Action<int, int> drag = (x0, x1) =>
             {
-                P.MouseCaptured = MouseState2.ZoomingRegion;
+                P.MouseCaptured = MouseState.ZoomingRegion;
                 P.StartX = x0; P.EndX = x1; P.StartY = h; P.EndY = 0;
                 p.MaxPlotClass_GraphMouseUp(P, new MouseEventArgs(MouseButtons.Left, 1, x1, 0, 0));
             };
@@ -112,7 +112,7 @@ namespace IxmeLia.Tests
             drag(3 * w / 5, w / 5);
             Assert.Equal(1, A(0).XMin, 1);
             Assert.Equal(3, A(0).XMax, 1);
-            Assert.Equal(MouseState2.None, P.MouseCaptured);
+            Assert.Equal(MouseState.None, P.MouseCaptured);
             drag(w / 2, w / 2 + 3);
             Assert.Equal(3, A(0).XMax, 1);
 

@@ -134,7 +134,7 @@ namespace IxmeLia.Tests
             // A click on hit 1, drawn from X = 1.
             IxmeLiaPlotPane P = M.G[0];
             int x = (int)((1.02 - P.AxisRange.XMin) / (P.AxisRange.XMax - P.AxisRange.XMin) * P.GraphBox.Width);
-            P.MouseCaptured = MouseState2.ZoomingRegion;
+            P.MouseCaptured = MouseState.ZoomingRegion;
             P.StartX = P.EndX = x;
             P.StartY = P.EndY = 0;
             M.MaxPlotClass_GraphMouseUp(P, new MouseEventArgs(MouseButtons.Left, 1, x, 0, 0));
