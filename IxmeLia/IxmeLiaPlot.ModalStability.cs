@@ -245,7 +245,7 @@ namespace IxmeLia
         {
             int i, j;
             ModeShape Temp;
-            int Sorted;
+            int Swap;
             int Lowest = 1;
             int ModeSelect;
 
@@ -265,12 +265,12 @@ namespace IxmeLia
                 {
                     for (j = 0; j < Modes.Length - 1; j++)
                     {
-                        Sorted = 0;
-                        if (sender == lbModalHeaderFreq && Modes[j].Frequency * Lowest > Modes[j + 1].Frequency * Lowest) Sorted = 1;
-                        if (sender == lbModalHeaderStiffness&& Modes[j].Stiffness * Lowest > Modes[j + 1].Stiffness * Lowest) Sorted = 1;
-                        if (sender == lbModalHeaderDamping && Modes[j].Damping * Lowest > Modes[j + 1].Damping * Lowest) Sorted = 1;
-                        if (sender == lbModalHeaderMass && Modes[j].Mass * Lowest > Modes[j + 1].Mass * Lowest) Sorted = 1;
-                        if (Sorted == 1)
+                        Swap = 0;
+                        if (sender == lbModalHeaderFreq && Modes[j].Frequency * Lowest > Modes[j + 1].Frequency * Lowest) Swap = 1;
+                        if (sender == lbModalHeaderStiffness&& Modes[j].Stiffness * Lowest > Modes[j + 1].Stiffness * Lowest) Swap = 1;
+                        if (sender == lbModalHeaderDamping && Modes[j].Damping * Lowest > Modes[j + 1].Damping * Lowest) Swap = 1;
+                        if (sender == lbModalHeaderMass && Modes[j].Mass * Lowest > Modes[j + 1].Mass * Lowest) Swap = 1;
+                        if (Swap == 1)
                         {
                             Temp = Modes[j];
                             Modes[j] = Modes[j + 1];
