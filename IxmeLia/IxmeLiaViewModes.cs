@@ -318,7 +318,7 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 	public void UpdateScreen(int DisplayMode) {
 		int i;
 		int j=0;
-		double DesVal;
+		double Flexibility;
 
 		listBox1.Items.Clear();
 		listBox1.Items.Insert(0,"All Modes");
@@ -328,7 +328,7 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 		if (Normal < 0) Normal=0;
 		if (Normal > Points) Normal = 0;
 
-		DesVal=0;
+		Flexibility=0;
 		if (radioButton3.Checked && ModesX > 0) {
 			for (i=0; i<ModesX; i++) {
 				if (Normal >0) {
@@ -356,7 +356,7 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 				// 1/|K| add up and the total is inverted below. K of 2e7 and 5e7 N/m give
 				// 5e-8+2e-8=7e-8 m/N, so about 1.43e7 N/m. Only one direction button is checked at
 				// a time, so only one of the three loops adds here.
-				DesVal=DesVal+Math.Abs(1.0/KX[i,j]);
+				Flexibility=Flexibility+Math.Abs(1.0/KX[i,j]);
 			}
 		}
 		if (radioButton4.Checked && ModesY > 0) {
@@ -377,7 +377,7 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 						string.Format("\tDamping {0:F2}%  \tMass {1:E2} lbm    \tFlex. {2:E2} in/lbf",DY[i,j]*100,2.204585537918871*KY[i,j]/Math.Pow(2.0*Math.PI*FreqY[i],2.0),Math.Abs(ImagY[i,j])*39.37007874015748*4.4482204893932185)
 						);
 				}
-				DesVal=DesVal+Math.Abs(1.0/KY[i,j]);
+				Flexibility=Flexibility+Math.Abs(1.0/KY[i,j]);
 			}
 		}
 		if (radioButton5.Checked && ModesZ > 0) {
@@ -398,7 +398,7 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 						string.Format("\tDamping {0:F2}%  \tMass {1:E2} lbm    \tFlex. {2:E2} in/lbf",DZ[i,j]*100,2.204585537918871*KZ[i,j]/Math.Pow(2.0*Math.PI*FreqZ[i],2.0),Math.Abs(ImagZ[i,j])*39.37007874015748*4.4482204893932185)
 						);
 				}
-				DesVal=DesVal+Math.Abs(1.0/KZ[i,j]);
+				Flexibility=Flexibility+Math.Abs(1.0/KZ[i,j]);
 			}
 		}
 		// Index 0 is "All Modes" and always exists. An index past the rebuilt list throws, and the
@@ -410,11 +410,11 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 		}
 		WriteTolbNormal();
 		if (MetricUnits == 1) {
-			// With no modes in the checked direction DesVal stays 0 and the text shows an infinite
-			// stiffness. A zero K makes the sum infinite and the text 0.
-			lbStaticStiffness.Text = string.Format("Estimated Static Stiffness: {0:E2} N/m",1.0/DesVal);
+			// With no modes in the checked direction Flexibility stays 0 and the text shows an
+			// infinite stiffness. A zero K makes the sum infinite and the text 0.
+			lbStaticStiffness.Text = string.Format("Estimated Static Stiffness: {0:E2} N/m",1.0/Flexibility);
 		} else {
-			lbStaticStiffness.Text = string.Format("Estimated Static Stiffness: {0:E2} lbf/in",1.0/DesVal*0.224809*0.0254);
+			lbStaticStiffness.Text = string.Format("Estimated Static Stiffness: {0:E2} lbf/in",1.0/Flexibility*0.224809*0.0254);
 		}
 		pictureBox1.Invalidate();
 	}
@@ -458,12 +458,12 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 	public int GetMostFlexibleFile(double[,] StiffnessArray,int M) {
 		int i;
 		int j=0;
-		double DesVal=1e100;
+		double MinStiffness=1e100;
 
 		for (i=0; i<Points; i++) {
-			if (Math.Abs(StiffnessArray[M,i]) < DesVal) {
+			if (Math.Abs(StiffnessArray[M,i]) < MinStiffness) {
 				j=i;
-				DesVal=Math.Abs(StiffnessArray[M,i]);
+				MinStiffness=Math.Abs(StiffnessArray[M,i]);
 			}
 		}
 		return j;
@@ -478,8 +478,8 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 		double ZMin=-1;
 		double ZMax=1;
 		double MaxY;
-		double DesVal;
-		float DesVal2, Resulty;
+		double MinStiffness;
+		float TextWidth, TextHeight;
 		double TPosX, TPosY, TPosZ;
 		string OutStr;
 		Microsoft.DirectX.Direct3D.GlyphMetricsFloat[] mg ;
@@ -553,7 +553,7 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 		}
 		Mesh Sphere = Mesh.Sphere(device,0.25f,6,6); 
 		Mesh Sphere2 = Mesh.Sphere(device,0.45f,6,6); 
-		DesVal=1e100;
+		MinStiffness=1e100;
 		if (radioButton3.Checked && ModesX > 0 && Points > 0) {
 			DrawAllPoints(ModesX,device,Horiz,Vert,KX);
 		}
@@ -565,11 +565,11 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 						j=Normal-1;
 					} else {
 						j=0;
-						DesVal=1e100;
+						MinStiffness=1e100;
 						for (i=0; i<Points; i++) {
-							if (Math.Abs(KY[b,i]) < DesVal) {
+							if (Math.Abs(KY[b,i]) < MinStiffness) {
 								j=i;
-								DesVal=Math.Abs(KY[b,i]);
+								MinStiffness=Math.Abs(KY[b,i]);
 							}
 						}
 					}
@@ -628,11 +628,11 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 						j=Normal-1;
 					} else {
 						j=0;
-						DesVal=1e100;
+						MinStiffness=1e100;
 						for (i=0; i<Points; i++) {
-							if (Math.Abs(KZ[b,i]) < DesVal) {
+							if (Math.Abs(KZ[b,i]) < MinStiffness) {
 								j=i;
-								DesVal=Math.Abs(KZ[b,i]);
+								MinStiffness=Math.Abs(KZ[b,i]);
 							}
 						}
 					}
@@ -681,8 +681,8 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 		}
 		mg = new Microsoft.DirectX.Direct3D.GlyphMetricsFloat[OutStr.Length];
 		Microsoft.DirectX.Direct3D.Mesh FrontText =Microsoft.DirectX.Direct3D.Mesh.TextFromFont(device,stdFont,OutStr,0.1f,0.1f,out mg); 
-		pictureBox1.ComputeMeshBounds(mg,out DesVal2,out Resulty);//Get Mesh Dimensions
-		device.Transform.World = Matrix.Translation(-DesVal2*0.5f,Resulty*0.5f,0f) * device.Transform.World;
+		pictureBox1.ComputeMeshBounds(mg,out TextWidth,out TextHeight);//Get Mesh Dimensions
+		device.Transform.World = Matrix.Translation(-TextWidth*0.5f,TextHeight*0.5f,0f) * device.Transform.World;
 		FrontText.DrawSubset(0);
 		FrontText.Dispose();
 		// Tick labels are drawn only when not animating.
@@ -703,12 +703,12 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 				}
 				mg = new Microsoft.DirectX.Direct3D.GlyphMetricsFloat[OutStr.Length];
 				FrontText =Microsoft.DirectX.Direct3D.Mesh.TextFromFont(device,stdFont,OutStr,0.1f,0.1f,out mg); 
-				pictureBox1.ComputeMeshBounds(mg,out DesVal2,out Resulty);//Get Mesh Dimensions
-				device.Transform.World = Matrix.Translation(-DesVal2,-Resulty*0.5f,0f) * device.Transform.World;
+				pictureBox1.ComputeMeshBounds(mg,out TextWidth,out TextHeight);//Get Mesh Dimensions
+				device.Transform.World = Matrix.Translation(-TextWidth,-TextHeight*0.5f,0f) * device.Transform.World;
 				device.Transform.World = Matrix.Scaling(1.20f,1.0f,1.0f) * device.Transform.World;
 				FrontText.DrawSubset(0);
 				device.Transform.World = Matrix.Scaling(1/1.2f,1.0f,1.0f) * device.Transform.World;
-				device.Transform.World = Matrix.Translation(DesVal2,Resulty*0.5f,0f) * device.Transform.World;
+				device.Transform.World = Matrix.Translation(TextWidth,TextHeight*0.5f,0f) * device.Transform.World;
 				device.Transform.World = Matrix.Translation(0f,-2.0f,0f) * device.Transform.World;
 				FrontText.Dispose();
 			}
@@ -722,8 +722,8 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 		OutStr="Flexibility (Normalized)";
 		mg = new Microsoft.DirectX.Direct3D.GlyphMetricsFloat[OutStr.Length];
 		FrontText =Microsoft.DirectX.Direct3D.Mesh.TextFromFont(device,stdFont,OutStr,0.1f,0.1f,out mg); 
-		pictureBox1.ComputeMeshBounds(mg,out DesVal2,out Resulty);//Get Mesh Dimensions
-		device.Transform.World = Matrix.Translation(-DesVal2*0.5f,Resulty*0.5f,0f) * device.Transform.World;
+		pictureBox1.ComputeMeshBounds(mg,out TextWidth,out TextHeight);//Get Mesh Dimensions
+		device.Transform.World = Matrix.Translation(-TextWidth*0.5f,TextHeight*0.5f,0f) * device.Transform.World;
 		FrontText.DrawSubset(0);
 		FrontText.Dispose();
 		if (checkBox1.Checked == false) {
@@ -737,12 +737,12 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 				OutStr=string.Format("{0:F2}",ZMin+i*0.1*(ZMax-ZMin));
 				mg = new Microsoft.DirectX.Direct3D.GlyphMetricsFloat[OutStr.Length];
 				FrontText =Microsoft.DirectX.Direct3D.Mesh.TextFromFont(device,stdFont,OutStr,0.1f,0.1f,out mg); 
-				pictureBox1.ComputeMeshBounds(mg,out DesVal2,out Resulty);//Get Mesh Dimensions
-				device.Transform.World = Matrix.Translation(-DesVal2,-Resulty*0.5f,0f) * device.Transform.World;
+				pictureBox1.ComputeMeshBounds(mg,out TextWidth,out TextHeight);//Get Mesh Dimensions
+				device.Transform.World = Matrix.Translation(-TextWidth,-TextHeight*0.5f,0f) * device.Transform.World;
 				device.Transform.World = Matrix.Scaling(1.0f,1.25f,1.0f) * device.Transform.World;
 				FrontText.DrawSubset(0);
 				device.Transform.World = Matrix.Scaling(1.0f,1/1.25f,1.0f) * device.Transform.World;
-				device.Transform.World = Matrix.Translation(DesVal2,Resulty*0.5f,0f) * device.Transform.World;
+				device.Transform.World = Matrix.Translation(TextWidth,TextHeight*0.5f,0f) * device.Transform.World;
 				device.Transform.World = Matrix.Translation(0f,2.0f,0f) * device.Transform.World;
 				FrontText.Dispose();
 			}
@@ -757,7 +757,7 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 		double YMin=-1;
 		double YMax=0;
 		double MaxY;
-		double DesVal;
+		double MinStiffness;
 		double TPosX, TPosY, TPosZ;
 		Microsoft.DirectX.Direct3D.CustomVertex.TransformedColored[] verts = new Microsoft.DirectX.Direct3D.CustomVertex.TransformedColored[2];
 		Microsoft.DirectX.Direct3D.CustomVertex.TransformedColored[] ptX = new Microsoft.DirectX.Direct3D.CustomVertex.TransformedColored[2];
@@ -787,11 +787,11 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 					j=Normal-1;
 				} else {
 					j=0;
-					DesVal=1e100;
+					MinStiffness=1e100;
 					for (i=0; i<Points; i++) {
-						if (Math.Abs(KX[b,i]) < DesVal) {
+						if (Math.Abs(KX[b,i]) < MinStiffness) {
 							j=i;
-							DesVal=Math.Abs(KX[b,i]);
+							MinStiffness=Math.Abs(KX[b,i]);
 						}
 					}
 				}
