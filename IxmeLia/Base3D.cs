@@ -6,11 +6,11 @@ namespace IxmeLia
 {
 	/// <summary>
 	/// The picture box the mode-shape view draws in through Direct3D. It holds the device, has
-	/// P1 draw the scene when painted, and turns the view while the mouse is dragged.
+	/// ViewModes draw the scene when painted, and turns the view while the mouse is dragged.
 	/// </summary>
 	public class Base3D : PictureBox
 	{
-		public IxmeLiaViewModes P1;
+		public IxmeLiaViewModes ViewModes;
 		private Device device = new Device();
 		private double Horiz, Vert; //view turns, 4000 steps a full turn
 		private Point Last;
@@ -53,7 +53,7 @@ namespace IxmeLia
 		protected override void OnPaint(PaintEventArgs pe)
 		{
 			base.OnPaint(pe);
-			if (P1 != null) P1.Draw3D(device, Horiz, Vert);
+			if (ViewModes != null) ViewModes.Draw3D(device, Horiz, Vert);
 		}
 
 		protected override void OnMouseDown(MouseEventArgs e)

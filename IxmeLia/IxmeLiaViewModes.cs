@@ -62,7 +62,7 @@ public class IxmeLiaViewModes : System.Windows.Forms.Form
 		//
 		InitializeComponent();
 		// Gives the 3D control a reference back to this form.
-		pictureBox1.P1 = this;
+		pictureBox1.ViewModes = this;
 	}
 
 	/// <summary>
