@@ -5,14 +5,14 @@ using System.Windows.Forms;
 namespace IxmeLia
 {
     /// <summary>
-    /// Fits modes to RealData/ImagData (point i at i * XScale Hz) over the band NN..XX when it
-    /// loads, shows the number of modes and the fit error, and hands the modes back in DModes,
+    /// Fits modes to RealData/ImagData (point i at i * XScale Hz) over the band FreqMin..FreqMax
+    /// when it loads, shows the number of modes and the fit error, and hands the modes back in DModes,
     /// LowerRes and UpperRes. FitType 0 (direct) takes its limits from Prefs' LobeFit settings,
     /// 1 (artifact) from its RcsaFit settings.
     /// </summary>
     public class DlgQualityOfFit : System.Windows.Forms.Form
     {
-        public double NN, XX;
+        public double FreqMin, FreqMax;
         public TxfPreferenceParams Prefs;
         public StabilityParams Stability;
         public int FitType;
@@ -50,8 +50,8 @@ namespace IxmeLia
             double[] Mag = new double[RealData.Length];
             for (i = 0; i < Mag.Length; i++)
                 Mag[i] = Math.Sqrt(RealData[i] * RealData[i] + ImagData[i] * ImagData[i]);
-            int i0 = (int)Math.Ceiling(NN / XScale);
-            int i1 = Math.Min(Mag.Length - 1, (int)(XX / XScale));
+            int i0 = (int)Math.Ceiling(FreqMin / XScale);
+            int i1 = Math.Min(Mag.Length - 1, (int)(FreqMax / XScale));
             List<ModeShape> Peaks = new List<ModeShape>();
             for (i = i0 + 1; i < i1; i++)
             {
@@ -72,7 +72,7 @@ namespace IxmeLia
             }
             // Highest first: the height is 1/(2 Z K).
             Peaks.Sort((p, q) => (p.Stiffness * p.Damping).CompareTo(q.Stiffness * q.Damping));
-            double Quality = ModalParams.QualityOfFit(ref DModes, RealData, ImagData, XScale, NN, XX);
+            double Quality = ModalParams.QualityOfFit(ref DModes, RealData, ImagData, XScale, FreqMin, FreqMax);
             for (i = 0; i < Peaks.Count && i < MaxModes && Quality > Limit; i++)
             {
                 List<ModeShape> Modes = new List<ModeShape>(DModes ?? new ModeShape[0]);
@@ -82,8 +82,8 @@ namespace IxmeLia
                 for (a = 0; a < 50; a++)
                 {
                     Last = Q;
-                    ModalParams.Optimize(ref Trial, ref LowerRes, ref UpperRes, -1, RealData, ImagData, XScale, NN, XX, 10, 1.02, 1.05, 0);
-                    Q = ModalParams.QualityOfFit(ref Trial, RealData, ImagData, XScale, NN, XX);
+                    ModalParams.Optimize(ref Trial, ref LowerRes, ref UpperRes, -1, RealData, ImagData, XScale, FreqMin, FreqMax, 10, 1.02, 1.05, 0);
+                    Q = ModalParams.QualityOfFit(ref Trial, RealData, ImagData, XScale, FreqMin, FreqMax);
                     if (Last - Q < 1e-6)
                         break;
                 }

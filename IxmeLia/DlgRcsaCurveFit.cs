@@ -524,8 +524,8 @@ namespace IxmeLia
             if (Direction < 12)
             {
                 DlgQualityOfFit dlg = new DlgQualityOfFit();
-                dlg.NN = freqMin;
-                dlg.XX = freqMax;
+                dlg.FreqMin = freqMin;
+                dlg.FreqMax = freqMax;
                 dlg.Prefs = Prefs;
                 dlg.Stability = Txf.Stability;
                 if (Direction < 10)

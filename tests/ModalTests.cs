@@ -76,8 +76,8 @@ namespace IxmeLia.Tests
             for (int i = 0; i < Re.Length; i++)
                 Re[i] += (R.NextDouble() - 0.5) * 8e-8;
             DlgQualityOfFit Dlg = new DlgQualityOfFit();
-            Dlg.NN = 100;
-            Dlg.XX = 1500;
+            Dlg.FreqMin = 100;
+            Dlg.FreqMax = 1500;
             Dlg.Prefs = new TxfPreferenceParams();
             Dlg.Stability = new StabilityParams();
             Dlg.FitType = 0;
