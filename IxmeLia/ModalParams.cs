@@ -48,15 +48,15 @@ namespace IxmeLia
 
         /// <summary>
         /// Improves the fit over FMin..FMax in place, one parameter at a time: Mode -1 varies all
-        /// modes, otherwise only Modes[Mode]. F1 is the factor a Frequency is multiplied or
-        /// divided by, F2 the factor for Stiffness and Damping, and F3 the fraction a residual's
-        /// Stiffness is changed by (0 holds the residuals). A change is repeated while it lowers
-        /// the error; then the factor is narrowed to its square root, Steps times in all. So the
-        /// coarse call (10, 1.02, 1.05, 0) ends in steps near 4e-5 and the fine call
-        /// (5, 1.010, 1.025, 0.100) near 6e-4. The error minimised is that of QualityOfFit with
-        /// the residuals added.
+        /// modes, otherwise only Modes[Mode]. FreqFactor is the factor a Frequency is multiplied
+        /// or divided by, KZFactor the factor for Stiffness and Damping, and ResidualFraction the
+        /// fraction a residual's Stiffness is changed by (0 holds the residuals). A change is
+        /// repeated while it lowers the error; then the factor is narrowed to its square root,
+        /// Steps times in all. So the coarse call (10, 1.02, 1.05, 0) ends in steps near 4e-5 and
+        /// the fine call (5, 1.010, 1.025, 0.100) near 6e-4. The error minimised is that of
+        /// QualityOfFit with the residuals added.
         /// </summary>
-        public static void Optimize(ref ModeShape[] Modes, ref ModeShape Lower, ref ModeShape Upper, int Mode, double[] Real, double[] Imag, double FreqRes, double FMin, double FMax, int Steps, double F1, double F2, double F3)
+        public static void Optimize(ref ModeShape[] Modes, ref ModeShape Lower, ref ModeShape Upper, int Mode, double[] Real, double[] Imag, double FreqRes, double FMin, double FMax, int Steps, double FreqFactor, double KZFactor, double ResidualFraction)
         {
             int i, n = Modes == null ? 0 : Modes.Length;
             // The residuals ride at the end of one array, so the error sees them like modes.
@@ -70,14 +70,14 @@ namespace IxmeLia
             {
                 if (Mode != -1 && Mode != i)
                     continue;
-                Vary(ref M[i].Frequency, F1, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
-                Vary(ref M[i].Stiffness, F2, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
-                Vary(ref M[i].Damping, F2, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
+                Vary(ref M[i].Frequency, FreqFactor, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
+                Vary(ref M[i].Stiffness, KZFactor, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
+                Vary(ref M[i].Damping, KZFactor, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
             }
-            if (F3 != 0)
+            if (ResidualFraction != 0)
             {
-                Vary(ref M[n].Stiffness, 1 + F3, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
-                Vary(ref M[n + 1].Stiffness, 1 + F3, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
+                Vary(ref M[n].Stiffness, 1 + ResidualFraction, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
+                Vary(ref M[n + 1].Stiffness, 1 + ResidualFraction, Steps, ref Best, M, Real, Imag, FreqRes, FMin, FMax);
             }
             for (i = 0; i < n; i++)
                 Modes[i] = M[i];
