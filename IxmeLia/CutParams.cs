@@ -192,7 +192,7 @@ namespace IxmeLia
                     {
                         if (woc + FacingOffset < ToolDiameter)
                         {
-                            StartAngle = -180.0 / Math.PI * Math.Asin(((double)(woc + FacingOffset)) / (ToolDiameter / 2.0) - 1.0); //signed minimum arc
+                            StartAngle = -180.0 / Math.PI * Math.Asin((woc + FacingOffset) / (ToolDiameter / 2.0) - 1.0); //signed minimum arc
                         }
                         else
                         {
@@ -220,7 +220,7 @@ namespace IxmeLia
                         {
                             // Same sign as case 3. For example, with a 0.010 tool, woc 0.005
                             // and offset 0, the result is asin(0) = 0.
-                            StartAngle = -180.0 / Math.PI * Math.Asin(((double)(woc - FacingOffset)) / (ToolDiameter / 2.0) - 1.0); //signed minimum arc
+                            StartAngle = -180.0 / Math.PI * Math.Asin((woc - FacingOffset) / (ToolDiameter / 2.0) - 1.0); //signed minimum arc
                         }
                         else
                         {
@@ -440,9 +440,9 @@ namespace IxmeLia
         /// </summary>
         public void EnforceLimits()
         {
-            this.SpindleSpeed = (int) Math.Min(Math.Max(SpindleSpeed, 1), 100000);
+            this.SpindleSpeed = Math.Min(Math.Max(SpindleSpeed, 1), 100000);
             // Cut types 0-4, as handled by GetCutAngles.
-            this.CutType = (int)Math.Min(Math.Max(CutType, 0), 4);
+            this.CutType = Math.Min(Math.Max(CutType, 0), 4);
             this.CutDirection = Math.Min(Math.Max(CutDirection, -360.0), 360.0);
             this.DepthOfCut = Math.Min(Math.Max(DepthOfCut, 0.0), 1);
             this.ChipLoad = Math.Min(Math.Max(ChipLoad, 0.0), 1);
