@@ -129,10 +129,7 @@ namespace IxmeLia
         /// </summary>
         public virtual string ShortSeriesName(int Series)
         {
-            // This value is returned unchanged.
-            string result = "Error";
-
-            return (result);
+            return ("Error");
         }
 
         /// <summary>
