@@ -14,7 +14,7 @@ namespace IxmeLia
         /// </summary>
         public static new int AxialSolution()
         {
-            return (1);
+            return ((int)SolutionState.AXIAL);
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace IxmeLia
         /// </summary>
         public static int AxialSolution()
         {
-            return 1;
+            return (int)SolutionState.AXIAL;
         }
 
         /// <summary>

@@ -183,7 +183,7 @@ public static bool CalcRelFRF(int Num, TxfParams TxfP, TxfChannel[] Channel, Cut
 
             // CutType 0 leaves out the CutDiameter / WidthOfCut factor; other types scale by it,
             // for example a 10 diameter at width 2 gives five times the CutType 0 value.
-            if (Cut.CutType == 0)
+            if (Cut.CutType == CutModel.Profile)
                 retVal = -Kpd / (OTF * Tool.Flutes * Ks);
             else
                 retVal = -Kpd * Tool.CutDiameter / (OTF * Tool.Flutes * Cut.WidthOfCut * Ks);
