@@ -112,7 +112,6 @@ namespace IxmeLia
     {
       int i;
       double ToolDiam;
-      double FPT;
       double ReturnFPT;
       // ToolDiameters and each *FPTs string are space-separated lists matched by position. Counts
       // must be equal, or the result is 0.
