@@ -755,8 +755,7 @@ namespace IxmeLia
             {
                 if (Mapping[i, 2].Length > 0)
                 {
-                    string Param = ParseData.ToString(this, Mapping[i, 0], Mapping[i, 2], Mapping[i, 3]);
-                    w.WriteElementString(Mapping[i, 2], Param);
+                    w.WriteElementString(Mapping[i, 2], ParseData.ToString(this, Mapping[i, 0], Mapping[i, 2], Mapping[i, 3]));
                 }
             }
             // With no torque table, no TorqueLimits element is written, and reading the file back
