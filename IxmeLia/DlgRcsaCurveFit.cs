@@ -258,8 +258,8 @@ namespace IxmeLia
             // Both ranges are computed over the modal frequency band set above.
             ixmeLiaPlot1.GraphComputeRange(0, out Range, ixmeLiaPlot1.ModalFreqMin, ixmeLiaPlot1.ModalFreqMax);
             ixmeLiaPlot1.GraphComputeRange(1, out R2, ixmeLiaPlot1.ModalFreqMin, ixmeLiaPlot1.ModalFreqMax);
-            ixmeLiaPlot1.GraphSetRange(0, 0, Range);
-            ixmeLiaPlot1.GraphSetRange(1, 0, R2);
+            ixmeLiaPlot1.GraphSetRange(0, (int)RangeAdjType.NewRange, Range);
+            ixmeLiaPlot1.GraphSetRange(1, (int)RangeAdjType.NewRange, R2);
             //
             // Now plot fit if any
             //
