@@ -337,7 +337,7 @@ namespace IxmeLia
 			FluteAngles = new double[Flutes];
 			for(int n = 0; n < Flutes; n++)
 			{
-				FluteAngles[n] = 360.0 * n / (double)Flutes;
+				FluteAngles[n] = 360.0 * n / Flutes;
 			}
 			Runout = new double[Flutes];
 			for(int n = 0; n < Flutes; n++)
@@ -458,7 +458,7 @@ namespace IxmeLia
 			FluteAngles = new double[Flutes];
 			for(int n = 0; n < Flutes; n++)
 			{
-				FluteAngles[n] = 360.0 * n / (double)Flutes;
+				FluteAngles[n] = 360.0 * n / Flutes;
 			}
 			Runout = new double[Flutes];
 			for(int n = 0; n < Flutes; n++)
@@ -644,7 +644,7 @@ namespace IxmeLia
 			Runout = new double[F];
 			for(int n = 0; n < Flutes; n++)
 			{
-				FluteAngles[n] = 360.0 * n / (double)Flutes;
+				FluteAngles[n] = 360.0 * n / Flutes;
 				Runout[n] = 0.0;
 			}
 		}
